@@ -1,0 +1,27 @@
+using BDFramework;
+using BDFramework.DataListener;
+using BDFramework.Mgr;
+using BDFramework.ScreenView;
+using ETModel;
+using Game.Tools;
+
+namespace ETHotfix
+{
+    /// <summary>
+    /// 玩家进入房间
+    /// </summary>
+    [MessageHandler]
+    public class Actor_GamerEnterRoom_NttHandler : AMHandler<Actor_GamerEnterRoom_Ntt>
+    {
+        protected override async ETTask Run(Session session, Actor_GamerEnterRoom_Ntt message)
+        {
+            FlyingComponent.Instance.ShowTips("登录成功！");
+
+            DataListenerTools.AddData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.LoginResultMsg);
+            DataListenerTools.SetData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.LoginResultMsg, false);
+
+            ScreenViewManager.Inst.MainLayer.BeginNavTo(Game.ScreenViewEnum.Lobby);
+            await ETTask.CompletedTask;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using BDebug = BDFramework.Core.Tools.BDebug;
+using ETModel;
+using UnityEngine;
+
+namespace ETHotfix
+{
+    [MessageHandler]
+    /// <summary>
+    /// 初始化全部炮台
+    /// </summary>
+    public class Actor_GetBatteryInfo_Handler : AMHandler<Actor_GetBatteryInfo>
+    {
+        private bool IsGet;
+        protected override async ETTask Run(Session session, Actor_GetBatteryInfo message)
+        {
+            IsGet = true;
+            #region 数据接收
+            BDebug.Log("BatteryCount:" + message.Batterys.count);
+            MapHelper.BatteryInfos.Clear();
+            MapHelper.BatteryInfos.AddRange(message.Batterys);
+            #endregion
+
+            await ETTask.CompletedTask;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Declares BeginInit and EndInit, and is a separate type from
+ * System.ComponentModel.ISupportInitialize.
+ */
+namespace ETHotfix
+{
+    public interface ISupportInitialize
+    {
+        void BeginInit();
+        void EndInit();
+    }
+}
