@@ -1,0 +1,34 @@
+// Stand-in server state: accounts, gate keys and each user's in-memory data (the rules of each area extend UserState).
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public static class World
+    {
+        public static readonly object Lock = new object();
+        public static readonly Dictionary<string, UserState> Accounts = new Dictionary<string, UserState>();
+        public static readonly Dictionary<long, UserState> GateKeys = new Dictionary<long, UserState>();
+        public static readonly Dictionary<string, UserState> WeChatTokens = new Dictionary<string, UserState>();
+        public static readonly Random Random = new Random();
+        static long nextUserId = 100000;
+
+        public static UserState Account(string account, out bool isNew)
+        {
+            isNew = !Accounts.TryGetValue(account, out var user);
+            if (isNew) Accounts[account] = user = new UserState { UserId = ++nextUserId, NickName = "玩家" + (nextUserId % 100000) };
+            return user;
+        }
+    }
+
+    public partial class UserState
+    {
+        public long UserId;
+        public string NickName;
+        public long Gold = 100000;
+        public long RedDiamond = 100;
+        public int VIP;
+        public bool IsRealName;
+        public Conn Conn;
+    }
+}
