@@ -81,6 +81,10 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
+        public GameObject(string name, params Type[] components) : this(name, components.Contains(typeof(RectTransform)))
+        {
+            foreach (var t in components.Where(t => !typeof(Transform).IsAssignableFrom(t))) AddComponent(t);
+        }
         internal GameObject(string name, bool rect)
         {
             this.name = name;
@@ -578,7 +582,8 @@ namespace UnityEngine
     /// <summary>
     /// Builds a prefab's tree from its view file (src/Resources/&lt;load path&gt;.view). Each line is
     /// "path: Component Component=value ..." ('.' is the root; a leading '-' makes the node start inactive;
-    /// "#" starts a comment). Components are found by type name; "=value" sets text, isOn or value.
+    /// "#" starts a comment). Components are found by type name; "=value" sets text, isOn or value;
+    /// "=prop:value;prop:value" sets the named properties (e.g. CircleCollider2D=isTrigger:true;radius:0.3).
     /// </summary>
     public static class ViewLoader
     {
@@ -632,14 +637,23 @@ namespace UnityEngine
 
         static void SetValue(Component c, string value)
         {
+            var named = value.Split(';').Select(v => (v, p: v.Contains(":") ? c.GetType().GetProperty(v.Substring(0, v.IndexOf(':'))) : null)).ToList();
+            if (named.All(n => n.p != null && n.p.CanWrite))
+            {
+                foreach (var (v, p) in named) Set(c, p, v.Substring(v.IndexOf(':') + 1));
+                return;
+            }
             foreach (var name in new[] { "text", "isOn", "value" })
             {
                 var p = c.GetType().GetProperty(name);
                 if (p == null || !p.CanWrite) continue;
-                p.SetValue(c, Convert.ChangeType(value == "1" && p.PropertyType == typeof(bool) ? "true" : value, p.PropertyType));
+                Set(c, p, value);
                 return;
             }
         }
+
+        static void Set(Component c, PropertyInfo p, string value) =>
+            p.SetValue(c, Convert.ChangeType(value == "1" && p.PropertyType == typeof(bool) ? "true" : value, p.PropertyType, System.Globalization.CultureInfo.InvariantCulture));
 
         static Type ComponentType(string name)
         {
