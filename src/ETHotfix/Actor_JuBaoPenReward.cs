@@ -8,7 +8,6 @@ namespace ETHotfix
 {
 	using Google.Protobuf;
 	using Google.Protobuf.Collections;
-	using Google.Protobuf.Reflection;
 
 	[ETModel.Message(17002)]
 	public class Actor_JuBaoPenReward : Google.Protobuf.IMessage, IActorMessage

@@ -9,7 +9,6 @@ namespace ETHotfix
 {
 	using Google.Protobuf;
 	using Google.Protobuf.Collections;
-	using Google.Protobuf.Reflection;
 
 	[ETModel.Message(17001)]
 	public class Actor_TreasureReward : Google.Protobuf.IMessage, IActorMessage

@@ -4,9 +4,6 @@
  */
 using ETHotfix;
 using LitJson;
-using BDFramework.UI;
-using BDFramework.UFlux;
-using BDFramework.UFlux.View.Props;
 
 namespace ETHotfix
 {

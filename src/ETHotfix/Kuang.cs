@@ -1,11 +1,10 @@
-using UnityEngine;
 using ETModel;
 
 namespace ETHotfix
 {
     #region 金矿相关Sc
 
-    [Message((ushort)KingHotUpdateOuterOpcode.Actor_ShowKuangData)]
+    [Message((ushort)MeldaVexOpcode.Actor_ShowKuangData)]
     public class Actor_ShowKuangData : Google.Protobuf.IMessage, IActorMessage, IMessage
     {
         private static readonly Google.Protobuf.MessageParser<Actor_ShowKuangData> _parser = new Google.Protobuf.MessageParser<Actor_ShowKuangData>(() => (Actor_ShowKuangData)MessagePool.Instance.Fetch(typeof(Actor_ShowKuangData)));
@@ -331,7 +330,7 @@ namespace ETHotfix
         }
     }
 
-    [Message((ushort)KingHotUpdateOuterOpcode.Actor_BuyKuang)]
+    [Message((ushort)MeldaVexOpcode.Actor_BuyKuang)]
     public class Actor_BuyKuang : Google.Protobuf.IMessage, IActorMessage, IMessage
     {
         private static readonly Google.Protobuf.MessageParser<Actor_BuyKuang> _parser = new Google.Protobuf.MessageParser<Actor_BuyKuang>(() => (Actor_BuyKuang)MessagePool.Instance.Fetch(typeof(Actor_BuyKuang)));
@@ -441,7 +440,7 @@ namespace ETHotfix
         }
     }
 
-    [Message((ushort)KingHotUpdateOuterOpcode.Actor_SellKuang)]
+    [Message((ushort)MeldaVexOpcode.Actor_SellKuang)]
     public class Actor_SellKuang : Google.Protobuf.IMessage, IActorMessage, IMessage
     {
         private static readonly Google.Protobuf.MessageParser<Actor_SellKuang> _parser = new Google.Protobuf.MessageParser<Actor_SellKuang>(() => (Actor_SellKuang)MessagePool.Instance.Fetch(typeof(Actor_SellKuang)));
@@ -720,7 +719,7 @@ namespace ETHotfix
 
     #region 红包-新加红包进度
 
-    [Message((ushort)KingHotUpdateOuterOpcode.Actor_GetRedPocketProgressEx)]
+    [Message((ushort)MeldaVexOpcode.Actor_GetRedPocketProgressEx)]
     public class Actor_GetRedPocketProgressEx : Google.Protobuf.IMessage, IActorMessage, IMessage
     {
         private static readonly Google.Protobuf.MessageParser<Actor_GetRedPocketProgressEx> _parser = new Google.Protobuf.MessageParser<Actor_GetRedPocketProgressEx>(() => (Actor_GetRedPocketProgressEx)MessagePool.Instance.Fetch(typeof(Actor_GetRedPocketProgressEx)));

@@ -1,7 +1,5 @@
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using Google.Protobuf.Reflection;
-using Google.Protobuf.WellKnownTypes;
 using ETModel;
 
 namespace ETHotfix

@@ -13,7 +13,6 @@
 
 using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
-using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 using ETModel;
 namespace ETHotfix {

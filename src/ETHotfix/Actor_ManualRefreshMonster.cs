@@ -1,0 +1,122 @@
+// Monster refresh and boss summon: answered with the monsters.
+using Google.Protobuf;
+using Google.Protobuf.Collections;
+
+namespace ETHotfix
+{
+	[ETModel.Message(MeldaVexOpcode.Actor_ManualRefreshMonster)]
+	public class Actor_ManualRefreshMonster : Google.Protobuf.IMessage, IActorMessage
+	{
+		private static readonly MessageParser<Actor_ManualRefreshMonster> _parser = new MessageParser<Actor_ManualRefreshMonster>(() => (Actor_ManualRefreshMonster)MessagePool.Instance.Fetch(typeof(Actor_ManualRefreshMonster)));
+		public static MessageParser<Actor_ManualRefreshMonster> Parser { get { return _parser; } }
+
+		private static readonly FieldCodec<Monster> _repeated_monsters_codec = FieldCodec.ForMessage(10u, Monster.Parser);
+		public RepeatedField<Monster> Monsters { get; set; } = new RepeatedField<Monster>();
+		public int RpcId { get; set; }
+		public int Error { get; set; }
+		private string message_ = "";
+		public string Message { get { return message_; } set { message_ = ProtoPreconditions.CheckNotNull(value, "value"); } }
+		public long ActorId { get; set; }
+
+		public void WriteTo(CodedOutputStream output)
+		{
+			Monsters.WriteTo(output, _repeated_monsters_codec);
+			if (RpcId != 0) { output.WriteRawTag(208, 5); output.WriteInt32(RpcId); }
+			if (Error != 0) { output.WriteRawTag(216, 5); output.WriteInt32(Error); }
+			if (Message.Length != 0) { output.WriteRawTag(226, 5); output.WriteString(Message); }
+			if (ActorId != 0) { output.WriteRawTag(232, 5); output.WriteInt64(ActorId); }
+		}
+
+		public int CalculateSize()
+		{
+			int size = 0;
+			size += Monsters.CalculateSize(_repeated_monsters_codec);
+			if (RpcId != 0) size += 2 + CodedOutputStream.ComputeInt32Size(RpcId);
+			if (Error != 0) size += 2 + CodedOutputStream.ComputeInt32Size(Error);
+			if (Message.Length != 0) size += 2 + CodedOutputStream.ComputeStringSize(Message);
+			if (ActorId != 0) size += 2 + CodedOutputStream.ComputeInt64Size(ActorId);
+			return size;
+		}
+
+		public void MergeFrom(CodedInputStream input)
+		{
+			for (int i = 0; i < Monsters.Count; i++) MessagePool.Instance.Recycle(Monsters[i]);
+			Monsters.Clear();
+			RpcId = 0;
+			Error = 0;
+			Message = "";
+			ActorId = 0;
+			uint tag;
+			while ((tag = input.ReadTag()) != 0)
+			{
+				switch (tag)
+				{
+					case 10: Monsters.AddEntriesFrom(input, _repeated_monsters_codec); break;
+					case 720: RpcId = input.ReadInt32(); break;
+					case 728: Error = input.ReadInt32(); break;
+					case 738: Message = input.ReadString(); break;
+					case 744: ActorId = input.ReadInt64(); break;
+					default: input.SkipLastField(); break;
+				}
+			}
+		}
+	}
+
+	[ETModel.Message(MeldaVexOpcode.Actor_AttackBossMonster)]
+	public class Actor_AttackBossMonster : Google.Protobuf.IMessage, IActorMessage
+	{
+		private static readonly MessageParser<Actor_AttackBossMonster> _parser = new MessageParser<Actor_AttackBossMonster>(() => (Actor_AttackBossMonster)MessagePool.Instance.Fetch(typeof(Actor_AttackBossMonster)));
+		public static MessageParser<Actor_AttackBossMonster> Parser { get { return _parser; } }
+
+		private static readonly FieldCodec<Monster> _repeated_monsters_codec = FieldCodec.ForMessage(10u, Monster.Parser);
+		public RepeatedField<Monster> Monsters { get; set; } = new RepeatedField<Monster>();
+		public int RpcId { get; set; }
+		public int Error { get; set; }
+		private string message_ = "";
+		public string Message { get { return message_; } set { message_ = ProtoPreconditions.CheckNotNull(value, "value"); } }
+		public long ActorId { get; set; }
+
+		public void WriteTo(CodedOutputStream output)
+		{
+			Monsters.WriteTo(output, _repeated_monsters_codec);
+			if (RpcId != 0) { output.WriteRawTag(208, 5); output.WriteInt32(RpcId); }
+			if (Error != 0) { output.WriteRawTag(216, 5); output.WriteInt32(Error); }
+			if (Message.Length != 0) { output.WriteRawTag(226, 5); output.WriteString(Message); }
+			if (ActorId != 0) { output.WriteRawTag(232, 5); output.WriteInt64(ActorId); }
+		}
+
+		public int CalculateSize()
+		{
+			int size = 0;
+			size += Monsters.CalculateSize(_repeated_monsters_codec);
+			if (RpcId != 0) size += 2 + CodedOutputStream.ComputeInt32Size(RpcId);
+			if (Error != 0) size += 2 + CodedOutputStream.ComputeInt32Size(Error);
+			if (Message.Length != 0) size += 2 + CodedOutputStream.ComputeStringSize(Message);
+			if (ActorId != 0) size += 2 + CodedOutputStream.ComputeInt64Size(ActorId);
+			return size;
+		}
+
+		public void MergeFrom(CodedInputStream input)
+		{
+			for (int i = 0; i < Monsters.Count; i++) MessagePool.Instance.Recycle(Monsters[i]);
+			Monsters.Clear();
+			RpcId = 0;
+			Error = 0;
+			Message = "";
+			ActorId = 0;
+			uint tag;
+			while ((tag = input.ReadTag()) != 0)
+			{
+				switch (tag)
+				{
+					case 10: Monsters.AddEntriesFrom(input, _repeated_monsters_codec); break;
+					case 720: RpcId = input.ReadInt32(); break;
+					case 728: Error = input.ReadInt32(); break;
+					case 738: Message = input.ReadString(); break;
+					case 744: ActorId = input.ReadInt64(); break;
+					default: input.SkipLastField(); break;
+				}
+			}
+		}
+	}
+}
