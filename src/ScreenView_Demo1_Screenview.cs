@@ -5,7 +5,7 @@
 using UnityEngine;
 using BDFramework.ScreenView;
 
-[ScreenView((int)HotfixEnumGame.Demo1)]
+[ScreenView((int)global::Game.ScreenViewEnum.Demo1)]
 public class ScreenView_Demo1_Screenview : IScreenView
 {
     public int Name { get; private set; }

@@ -10,7 +10,7 @@ using BDFramework.Mgr;
 using BDFramework.ScreenView;
 using BDFramework.UI;
 
-[ScreenView((int)EnumScreenType.Lobby)]
+[ScreenView((int)global::Game.ScreenViewEnum.Lobby)]
 public class ScreenView_Lobby : IScreenView
 {
     public int Name { get; private set; }

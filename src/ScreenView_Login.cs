@@ -9,7 +9,7 @@ using BDFramework.Mgr;
 using BDFramework.ScreenView;
 using BDFramework.UI;
 using UnityEngine;
-[ScreenView((int)EnumScreenType.Login)]
+[ScreenView((int)global::Game.ScreenViewEnum.Login)]
 public class ScreenView_Login : IScreenView
 {
     public int Name { get; private set; }

@@ -7,7 +7,7 @@ using BDFramework.Mgr;
 using BDFramework.ScreenView;
 using BDFramework.UI;
 
-[ScreenView((int)EnumScreenType.Map)]
+[ScreenView((int)global::Game.ScreenViewEnum.Map)]
 public class ScreenView_Map : IScreenView
 {
     public int Name { get; set; }

@@ -120,7 +120,7 @@ public class Window_Login : AWindow
             {
                 LoadTrans.gameObject.SetActive(true);
             	
-                LoginHelper.CommonLogin((int) LoginType.WxToken, Token,false,"1000").Coroutine();
+                LoginHelper.CommonLogin((int) LoginType.WeChat, Token,false,"1000").Coroutine();
                 
             }
             
@@ -171,7 +171,7 @@ public class Window_Login : AWindow
             if (code == 0)
             {
                 LoadTrans.gameObject.SetActive(true);
-                LoginHelper.CommonLogin((int) LoginType.WxCode, strs[1],false,"1000").Coroutine();
+                LoginHelper.CommonLogin((int) LoginType.WechatCode, strs[1],false,"1000").Coroutine();
             }
             else
             {

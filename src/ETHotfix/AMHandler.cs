@@ -11,9 +11,9 @@ namespace ETHotfix
 {
     public abstract class AMHandler<Message> : IMHandler where Message : class
     {
-        protected abstract ETTask Run(ETModel.Session session, Message message);
+        protected abstract ETTask Run(Session session, Message message);
 
-        public async ETVoid Handle(ETModel.Session session, object msg)
+        public async ETVoid Handle(Session session, object msg)
         {
             Message message = msg as Message;
             if (message == null)

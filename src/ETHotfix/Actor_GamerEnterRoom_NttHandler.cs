@@ -3,7 +3,6 @@ using BDFramework.DataListener;
 using BDFramework.Mgr;
 using BDFramework.ScreenView;
 using ETModel;
-using Game.Tools;
 
 namespace ETHotfix
 {
@@ -20,7 +19,7 @@ namespace ETHotfix
             DataListenerTools.AddData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.LoginResultMsg);
             DataListenerTools.SetData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.LoginResultMsg, false);
 
-            ScreenViewManager.Inst.MainLayer.BeginNavTo(Game.ScreenViewEnum.Lobby);
+            ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Lobby);
             await ETTask.CompletedTask;
         }
     }

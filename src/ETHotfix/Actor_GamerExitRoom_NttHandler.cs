@@ -17,16 +17,16 @@ namespace ETHotfix
             switch ((MapType)MapHelper.CurrentMapId)
             {
                 case MapType.Gold:
-                    BDFramework.Mgr.ManagerBase<BDFramework.ScreenView.ScreenViewManager, BDFramework.ScreenView.ScreenViewAttribute>.Inst.MainLayer.BeginNavTo(Game.ScreenViewEnum.Map);
+                    BDFramework.Mgr.ManagerBase<BDFramework.ScreenView.ScreenViewManager, BDFramework.ScreenView.ScreenViewAttribute>.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Map);
                     break;
                 case MapType.RedPacket:
-                    BDFramework.Mgr.ManagerBase<BDFramework.ScreenView.ScreenViewManager, BDFramework.ScreenView.ScreenViewAttribute>.Inst.MainLayer.BeginNavTo(Game.ScreenViewEnum.Map);
+                    BDFramework.Mgr.ManagerBase<BDFramework.ScreenView.ScreenViewManager, BDFramework.ScreenView.ScreenViewAttribute>.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Map);
                     break;
                 case MapType.Stage:
-                    BDFramework.Mgr.ManagerBase<BDFramework.ScreenView.ScreenViewManager, BDFramework.ScreenView.ScreenViewAttribute>.Inst.MainLayer.BeginNavTo(Game.ScreenViewEnum.Map);
+                    BDFramework.Mgr.ManagerBase<BDFramework.ScreenView.ScreenViewManager, BDFramework.ScreenView.ScreenViewAttribute>.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Map);
                     break;
                 case MapType.Lobby:
-                    BDFramework.Mgr.ManagerBase<BDFramework.ScreenView.ScreenViewManager, BDFramework.ScreenView.ScreenViewAttribute>.Inst.MainLayer.BeginNavTo(Game.ScreenViewEnum.Lobby);
+                    BDFramework.Mgr.ManagerBase<BDFramework.ScreenView.ScreenViewManager, BDFramework.ScreenView.ScreenViewAttribute>.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Lobby);
                     break;
             }
             await ETTask.CompletedTask;

@@ -1,8 +1,6 @@
 using BDFramework;
-using BDFramework.Module.TableModule;
 using BDFramework.Sql;
 using Lean.Pool;
-using Lean.Pool.Examples;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ETModel;
-using Mono.Data.Sqlite;
 using System.Diagnostics;
 using ETHotfix;
 using BDFramework.DataListener;

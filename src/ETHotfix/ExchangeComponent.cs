@@ -1,7 +1,5 @@
 using BDFramework.DataListener;
-using BDFramework.Module.TableModule;
 using Google.Protobuf.Collections;
-using ETEditor;
 using System.Linq;
 using UnityEngine;
 using ETModel;

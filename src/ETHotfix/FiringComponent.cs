@@ -6,7 +6,6 @@ using BDFramework.ScreenView;
 using BDFramework.UI;
 using BDFramework.UFlux;
 using Google.Protobuf.Collections;
-using ETEditor;
 using ETModel;
 using Game;
 using Lean.Pool;

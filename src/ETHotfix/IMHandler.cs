@@ -10,7 +10,7 @@ namespace ETHotfix
     /// </summary>
     public interface IMHandler
     {
-        ETModel.ETVoid Handle(ETModel.Session session, object message);
+        ETModel.ETVoid Handle(Session session, object message);
 
         Type GetMessageType();
     }

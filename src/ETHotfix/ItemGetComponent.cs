@@ -30,7 +30,7 @@ namespace ETHotfix
             // ispercent takes precedence over iskill: ispercent true picks GetItemNoneForPercent
             // whatever iskill is, iskill alone picks GetItemForKillMonster, and neither picks
             // ShowGetItem.
-            BDFramework.UFlux.UIMessageData baseData = new BDFramework.UFlux.UIMessageData((System.Enum) (ispercent?BDFramework.UI.WinMsg.GetItemNoneForPercent:iskill?BDFramework.UI.WinMsg.GetItemForKillMonster:BDFramework.UI.WinMsg.ShowGetItem), data);
+            BDFramework.UFlux.UIMessageData baseData = new BDFramework.UFlux.UIMessageData((System.Enum) (ispercent?BDFramework.UI.WinMsg.PercentDrops:iskill?BDFramework.UI.WinMsg.KillDrops:BDFramework.UI.WinMsg.ShowGetItem), data);
             BDFramework.Mgr.ManagerBase<BDFramework.UFlux.UIManager,BDFramework.UFlux.UIAttribute>.Inst.SendMessage(BDFramework.UI.WinEnum.Win_Get,baseData);
         }
         /// <summary>
@@ -150,7 +150,7 @@ namespace ETHotfix
             }
             // isVip true sends ShowGetItemWithPay instead of ShowGetItem; the value is cast to int
             // and back to the enum, which keeps the same member.
-            int msgId = isVip ? (int) BDFramework.UI.WinMsg.ShowGetItemWithPay : (int) BDFramework.UI.WinMsg.ShowGetItem;
+            int msgId = isVip ? (int) BDFramework.UI.WinMsg.ShowVipGetItem : (int) BDFramework.UI.WinMsg.ShowGetItem;
             BDFramework.Mgr.ManagerBase<BDFramework.UFlux.UIManager,BDFramework.UFlux.UIAttribute>.Inst.ShowWindow(BDFramework.UI.WinEnum.Win_Get,true,BDFramework.UFlux.UILayer.Top);
             BDFramework.UFlux.UIMessageData baseData = new BDFramework.UFlux.UIMessageData((System.Enum)(BDFramework.UI.WinMsg) msgId, item);
             BDFramework.Mgr.ManagerBase<BDFramework.UFlux.UIManager,BDFramework.UFlux.UIAttribute>.Inst.SendMessage(BDFramework.UI.WinEnum.Win_Get,baseData);

@@ -3,10 +3,8 @@
  * its own Awake, so both children already exist when that runs.
  */
 using BDFramework.DataListener;
-using BDFramework.Net.Common;
 using BDFramework.UFlux;
 using ETModel;
-using KCPNet;
 
 namespace ETHotfix
 {

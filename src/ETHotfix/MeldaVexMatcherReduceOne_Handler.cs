@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using BDFramework.DataListener;
-using BDFramework.EventEx;
 using ETHotfix;
 using ETModel;
 using BDebug = BDFramework.Core.Tools.BDebug;

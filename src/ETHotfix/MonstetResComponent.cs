@@ -19,7 +19,6 @@ using ETModel;
 using Lean.Pool;
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.UIElements;
 using Debug = UnityEngine.Debug;
 
 namespace ETHotfix

@@ -81,7 +81,7 @@ namespace ETHotfix {
         /// <summary>
         /// 设置引导步骤
         /// </summary>
-        public void SetStepGameObjectAndAction(int step, GameObject gameObject, Action action) {
+        public void SetStepGameObjectAndAction(int step, GameObject gameObject, Action action = null) {
             if (!NoviceSteps.ContainsKey(step)) {
                 UnityEngine.Debug.Log("设置引导步骤: " + step + ", GameObject:" + gameObject.name);
                 NoviceSteps.Add(step, new NoviceStep() { GameObject = gameObject, Action = action });

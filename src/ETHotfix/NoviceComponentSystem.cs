@@ -6,7 +6,6 @@ using BDFramework.DataListener;
 using BDFramework.UFlux;
 using ETModel;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace ETHotfix

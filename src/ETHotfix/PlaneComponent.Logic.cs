@@ -6,20 +6,17 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 using System.Linq;
-using UFlux;
 using BDFramework.UFlux;
 using Game;
 using BDFramework.Mgr;
 using BDFramework.DataListener;
 using BDFramework.ScreenView;
 using BDFramework.UI;
-using BDFramework.Sound;
 using Spine;
 using Spine.Unity;
 using LitJson;
 using Lean.Pool;
 using TMPro;
-using AlleMex;
 
 namespace ETHotfix
 {

@@ -7,7 +7,6 @@ using BDFramework.UFlux.View.Props;
 using Lean.Touch;
 using System.Collections.Generic;
 using UnityEngine;
-using UniRx;
 using BDFramework.Mgr;
 using BDFramework.UI;
 

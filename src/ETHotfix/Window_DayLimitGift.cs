@@ -1,6 +1,5 @@
 using BDFramework.UFlux;
 using BDFramework.UI;
-using GameClient;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,7 +8,7 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-    [UI((int)WinEnum.Window_DayLimitGift, "Windows/UFlux/DayLimitGift/Window_DayLimitGift")]
+    [UI((int)WinEnum.Win_DayLimitGift, "Windows/UFlux/DayLimitGift/Window_DayLimitGift")]
     public class Window_DayLimitGift : AWindow
     {
         [TransformPath("BtnClose")]

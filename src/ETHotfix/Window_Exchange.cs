@@ -553,7 +553,7 @@ namespace ETHotfix
         /// 点击领取程序红包后 切换页面到道具界面
         /// </summary>
         /// <param name="msg"></param>
-        [UIMessage((int) WinMsg.ClickExchangeRedPacket)]
+        [UIMessage((int) WinMsg.ShowRedPacket)]
         void RedPacketMessage(UIMessageData msg)
         {
             if (ScrollView_Gold.gameObject.activeSelf)

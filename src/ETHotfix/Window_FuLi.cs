@@ -9,7 +9,6 @@ using BDFramework.ScreenView;
 using UnityEngine;
 using UnityEngine.UI;
 using Game;
-using Game.Event;
 using BDFramework.Core.Tools;
 using BDFramework.UI;
 

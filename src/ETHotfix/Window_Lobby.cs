@@ -1,5 +1,4 @@
 using BDFramework.DataListener;
-using BDFramework.ET;
 using BDFramework.Mgr;
 using BDFramework.ResourceMgr;
 using BDFramework.UFlux;

@@ -5,11 +5,9 @@ using UnityEngine;
 using BDFramework;
 using BDFramework.DataListener;
 using BDFramework.Mgr;
-using BDFramework.Resource;
 using BDFramework.ScreenView;
 using BDFramework.UFlux;
 using BDFramework.UI;
-using BDFramework.VirtualUI;
 using UnityEngine.UI;
 using LeanPool = Lean.Pool.LeanPool;
 

@@ -38,7 +38,7 @@ namespace ETHotfix
             SkipBtn.onClick.AddListener(() => { Close(); });
         }
 
-        [UIMessage((int) WinMsg.NoviceWindowMessage)]
+        [UIMessage((int) WinMsg.Novice)]
         private void NoviceMessage(UIMessageData msg)
         {
             string step = msg.GetData<string>();

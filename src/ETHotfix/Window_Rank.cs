@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using BDFramework.DataListener;
 using BDFramework.Mgr;
 using BDFramework.ResourceMgr;
+using ResourceMgr = BDFramework.ResourceMgr;
 using BDFramework.UFlux;
 using Google.Protobuf.Collections;
 using SuperScrollView;
@@ -13,7 +14,7 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-    [UI((int)EnumWindow.Window_Rank, "Windows/UFlux/Rank/Window_Rank")]
+    [UI((int)BDFramework.UI.WinEnum.Win_Rank, "Windows/UFlux/Rank/Window_Rank")]
     public class Window_Rank : AWindow
     {
         [TransformPath("ScrollView")] public LoopListView2 loopListView2;

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-    [UI((int) WindowID.Window_RedPocketEx, "Windows/UFlux/RedPocketEx/Window_RedPocketEx")]
+    [UI((int) BDFramework.UI.WinEnum.Win_RedPocketEx, "Windows/UFlux/RedPocketEx/Window_RedPocketEx")]
     public class Window_RedDiamondEx : AWindow
     {
         [TransformPath("BtnClose")]

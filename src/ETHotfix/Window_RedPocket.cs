@@ -8,7 +8,7 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-    [UI((int) WindowID.Window_RedPocket, "Windows/UFlux/RedPocket/Window_RedPocket")]
+    [UI((int) BDFramework.UI.WinEnum.Win_RedPocket, "Windows/UFlux/RedPocket/Window_RedPocket")]
     public class Window_RedPocket : AWindow
     {
         private Actor_GetRedPocket UserRedPocketReward;

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-    [UI((int) WindowID.Window_RedPocketOffLine, "Windows/UFlux/ReliefGold/Window_ReliefGold")]
+    [UI((int) BDFramework.UI.WinEnum.Win_Relief, "Windows/UFlux/ReliefGold/Window_ReliefGold")]
     public class Window_ReliefGold : AWindow
     {
         [TransformPath("BtnClose")] 
@@ -37,7 +37,7 @@ namespace ETHotfix
             base.Open();
         }
 
-        [UIMessage((int) ControllerUIMessageType.SHOW_RECOVER_AWARDS_DIALOG)]
+        [UIMessage((int) BDFramework.UI.WinMsg.ReliefGold)]
         void OffLineMessage(UIMessageData msg)
         {
             if (msg == null)

@@ -103,7 +103,7 @@ namespace ETHotfix
             ChangeAccount.onClick.AddListener((() =>
             {
                 Debug.Log("切换账号");
-                BDFramework.ScreenView.ScreenViewManager.Inst.MainLayer.BeginNavTo(Game.ScreenViewEnum.Login);
+                BDFramework.ScreenView.ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Login);
             }));
             
             //音乐静音

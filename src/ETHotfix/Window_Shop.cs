@@ -195,7 +195,7 @@ namespace ETHotfix
 
         private void OnChangeWindowListener(object o)
         {
-            if ((int) o != (int) GameWindowState.Game)
+            if ((int) o != (int) WinEnum.Win_Game)
             {
                 
                 if (IsOpen)

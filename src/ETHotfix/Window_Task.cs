@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using SuperScrollView;
 using BDFramework.DataListener;
-using BDFramework.GameSetting;
 using BDFramework.Mgr;
 using BDFramework.UFlux;
 using ETModel;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using BDFramework.GameSetting;
 using BDFramework.ScreenView;
 using BDFramework.UFlux;
 using ETModel;

@@ -1,6 +1,5 @@
 using BDFramework;
 
-using BDFramework.GameSetting;
 using BDFramework.UI;
 using BDFramework.UFlux;
 using UnityEngine;

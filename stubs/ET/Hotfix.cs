@@ -201,7 +201,7 @@ namespace ETHotfix
         }
 
         /// <summary>Hands a received message to every handler of its type.</summary>
-        public void Dispatch(ETModel.Session session, object message)
+        public void Dispatch(Session session, object message)
         {
             var matching = handlers.Where(h => h.GetMessageType() == message.GetType()).ToList();
             if (matching.Count == 0) Log.Warning("no handler for " + message.GetType().Name);
@@ -237,7 +237,7 @@ namespace ETHotfix
                 calls.Remove(response.RpcId);
                 call.SetResult(response);
             }
-            else Game.EventSystem.Dispatch(session, message);
+            else Game.EventSystem.Dispatch(this, message);
         }
 
         void OnModelDisposed(int error) => Dispose();

@@ -15,5 +15,11 @@ namespace BDFramework.UFlux
         /// 绑定字段名
         /// </summary>
         public string FieldName;
+
+        public ComponentValueBind(Type type, string fieldName)
+        {
+            Type = type;
+            FieldName = fieldName;
+        }
     }
 }

@@ -8,8 +8,6 @@ using BDFramework.Mgr;
 using BDFramework.UFlux;
 using SuperScrollView;
 using BDFramework.UI;
-using UFlux.UI.Components;
-using UnityEngine.EventSystems;
 using ETHotfix;
 
 namespace MeldaVex.UI
@@ -69,11 +67,11 @@ namespace MeldaVex.UI
                             item.IsInBattle = actor_BatteryUnLock.IsInBattle;
                             if (actor_BatteryUnLock.IsInBattle)
                             {
-                                Game.Scene.GetComponent<BatteryComponent>().InBattle(item);
+                                ETHotfix.Game.Scene.GetComponent<BatteryComponent>().InBattle(item);
                             }
                             else
                             {
-                                Game.Scene.GetComponent<BatteryComponent>().UnInBattle(item);
+                                ETHotfix.Game.Scene.GetComponent<BatteryComponent>().UnInBattle(item);
                             }
                             break;
                         }

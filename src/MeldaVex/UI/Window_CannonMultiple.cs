@@ -6,13 +6,8 @@ using UnityEngine.UI;
 using BDFramework.Mgr;
 using BDFramework.UFlux;
 using SuperScrollView;
-using Hotfix;
-using UFlux.Battery;
 using BDFramework.UI;
 using ETHotfix;
-using UI;
-using UFlux.UI.Components;
-using UnityEngine.EventSystems;
 using Msg = ETHotfix.Msg;
 
 namespace MeldaVex.UI

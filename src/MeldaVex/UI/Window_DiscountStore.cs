@@ -113,7 +113,7 @@ namespace MeldaVex.UI
             });
 
             //获取充值详细
-            DataListenerTools.AddListener<Actor_GetUserChargeDetails>(DataListenerComponent.Instance.ProtoDataListenerServer, (int)Msg.UserChargeDetails, p =>
+            DataListenerTools.AddListener<Actor_GetUserChargeDetails>(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.UserChargeDetails, p =>
             {
                 ChargeComponent.Instance.UserChargeDetails = p;
                 ReflushData();

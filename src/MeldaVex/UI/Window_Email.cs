@@ -5,7 +5,6 @@ using BDFramework.UFlux;
 using ETHotfix;
 using Google.Protobuf.Collections;
 using SuperScrollView;
-using Unity.ThirdParty;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -14,7 +13,7 @@ namespace MeldaVex.UI
     /// <summary>
     /// 邮箱 
     /// </summary>
-    [UIAttribute((int) UIType.UIEmail, "Windows/UFlux/Email/Window_Email")]
+    [UIAttribute((int) BDFramework.UI.WinEnum.Win_Email, "Windows/UFlux/Email/Window_Email")]
     public class Window_Email : AWindow
     {
         [TransformPath("ScrollView")]

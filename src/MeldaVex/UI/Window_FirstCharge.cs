@@ -8,7 +8,6 @@ using TMPro;
 using BDFramework.DataListener;
 using SuperScrollView;
 using BDFramework.ResourceMgr;
-using TRememberGold.Mgr;
 using BDFramework.ScreenView;
 using Game;
 using System.Linq;
@@ -336,7 +335,7 @@ namespace MeldaVex.UI
             ChargeTrans.gameObject.SetActive(true);
             ChargeToggle.isOn = true; 
         }
-        [UIMessage((int)BDFramework.UI.WinMsg.GoToFirstChargePanel)]
+        [UIMessage((int)BDFramework.UI.WinMsg.CustomMessage)]
         void CustomMessage(UIMessageData msg)
         {
             Actor_GetUserFirstCharge req = new Actor_GetUserFirstCharge { };

@@ -4,7 +4,6 @@ using BDFramework.ResourceMgr;
 using BDFramework.UFlux;
 using DG.Tweening;
 using ETHotfix;
-using TRememberGold.Mgr;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Events;
@@ -56,7 +55,7 @@ namespace MeldaVex.UI
             });
         }
 
-        [UIMessage((int)WinMsg.Center2TopUIShow)]
+        [UIMessage((int)WinMsg.FlyingText4Center2Top)]
         void Center2TopMessage(UIMessageData msg)
         {
             GameObject obj = msg.GetData<GameObject>();
@@ -82,7 +81,7 @@ namespace MeldaVex.UI
             obj.SetActive(false);
         }
 
-        [UIMessage((int)WinMsg.TipsUIShow)]
+        [UIMessage((int)WinMsg.Tips)]
         void Tips(UIMessageData msg)
         {
             GameObject item = msg.GetData<GameObject>();

@@ -12,6 +12,7 @@ using SuperScrollView;
 using UnityEngine;
 using UnityEngine.UI;
 using Msg = ETHotfix.Msg;
+using SessionComponent = ETHotfix.SessionComponent;
 
 namespace MeldaVex.UI
 {
@@ -154,7 +155,7 @@ namespace MeldaVex.UI
 			base.Close();
 		}
 
-		[UIMessage((int)WinMsg.GetJuBaoPen)]
+		[UIMessage((int)WinMsg.JuBaoPen)]
 		public void showData(UIMessageData message)
 		{
 			if (message == null)

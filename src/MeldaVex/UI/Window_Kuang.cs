@@ -13,6 +13,7 @@ using SuperScrollView;
 using UnityEngine;
 using UnityEngine.UI;
 using Msg = ETHotfix.Msg;
+using SessionComponent = ETHotfix.SessionComponent;
 
 namespace MeldaVex.UI
 {

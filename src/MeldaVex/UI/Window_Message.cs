@@ -27,7 +27,7 @@ namespace MeldaVex.UI
             base.Init();
         }
 		
-		[UIMessage((int)WinMsg.Test)]
+		[UIMessage((int)WinMsg.testMsg)]
 		void TestMessage(UIMessageData msg)
 		{
 			

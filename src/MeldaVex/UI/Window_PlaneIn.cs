@@ -1,5 +1,4 @@
 using System.Collections;
-using BDFramework.ET;
 using BDFramework.UFlux;
 using BDFramework.UI;
 using UnityEngine;
@@ -26,7 +25,7 @@ namespace MeldaVex.UI
 			
         }
 		
-		[UIMessage((int)WinMsg.SimpleAnimation)]
+		[UIMessage((int)WinMsg.SpecialPlaneIn)]
 		void OnSpecialPlaneIn(UIMessageData msg)
 		{
 			string animName = msg.GetData<string>();

@@ -6,7 +6,6 @@ using BDFramework.ResourceMgr;
 using BDFramework.ScreenView;
 using BDFramework.UFlux;
 using BDFramework.UI;
-using StorySDK;
 using DG.Tweening;
 using ETHotfix;
 using UnityEngine;
@@ -61,7 +60,7 @@ namespace MeldaVex.UI
         /// 提示召唤BOSS
         /// </summary>
         /// <param name="msg"></param>
-        [UIMessage((int) WinMsg.GameBossHelpMessage)]
+        [UIMessage((int) WinMsg.GameBossHelp)]
         void GameBossHelpMessage(UIMessageData msg)
         {
             QuestionTrans.gameObject.SetActive(true);
@@ -206,7 +205,7 @@ namespace MeldaVex.UI
         }
 
 
-        [UIMessage((int) WinMsg.CunQianBoxMessage)]
+        [UIMessage((int) WinMsg.CunQianBox)]
         void CunQianBoxMessage(UIMessageData msg)
         {          
             
@@ -247,7 +246,7 @@ namespace MeldaVex.UI
         }
         
 
-        [UIMessage((int) WinMsg.OffLineMessage)]
+        [UIMessage((int) WinMsg.OffLineInfo)]
         void OffLineMessage(UIMessageData msg)
         {
             Debug.Log("收到掉线提示信息");
@@ -294,7 +293,7 @@ namespace MeldaVex.UI
         }
 
 
-        [UIMessage((int) WinMsg.OnQuickExchangeGold)]
+        [UIMessage((int) WinMsg.QuickExchangeGold)]
         void OnQuickExchangeGold(UIMessageData msg)
         {
             QuestionTrans.gameObject.SetActive(true);
@@ -341,7 +340,7 @@ namespace MeldaVex.UI
         /// 每天限时礼包 关闭确认
         /// </summary>
         /// <param name="msg"></param>
-        [UIMessage((int) WinMsg.OnCloseDayLimitGift)]
+        [UIMessage((int) WinMsg.CloseDayLimitGift)]
         void OnCloseDayLimitGift(UIMessageData msg)
         {
             QuestionTrans.gameObject.SetActive(true);

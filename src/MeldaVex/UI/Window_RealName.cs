@@ -3,7 +3,6 @@ using BDFramework.ScreenView;
 using BDFramework.UFlux;
 using BDFramework.UI;
 using ETHotfix;
-using StorySDK;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using BDFramework;
-using BDFramework.Dependence;
 using BDFramework.Mgr;
 using BDFramework.UFlux;
 using BDFramework.UI;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using BDFramework;
 using BDFramework.DataListener;
-using BDFramework.Dependence;
 using BDFramework.Mgr;
 using BDFramework.UFlux;
 using BDFramework.UI;
@@ -163,7 +162,7 @@ namespace MeldaVex.UI
         }
 
 
-        [UIMessage((int) WinMsg.ShowData)]
+        [UIMessage((int) WinMsg.Treasure)]
         public void showData(UIMessageData message)
         {
             if (message == null)
