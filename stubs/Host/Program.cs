@@ -32,13 +32,20 @@ public static class Program
                 case "--channel": HostSettings.ChannelId = args[i + 1]; break;
                 case "--hostmap": var kv = args[i + 1].Split('=', 2); HostSettings.HostMap[kv[0]] = kv[1]; break;
                 case "--script": script = args[i + 1]; break;
+                case "--server": BDFramework.Config.ServerAddressOverride = args[i + 1]; break;
                 default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
             }
 
         BuildScene();
 
-        // START: the game's start goes here (the "Global" object with GameSdkMgr, the ETModel scene, HotfixCheck,
-        // then the hotfix start that opens the Login screen).
+        SynchronizationContext.SetSynchronizationContext(new MainThreadContext());
+        new GameObject("Global").AddComponent<ETModel.GameSdkMgr>();
+        ETModel.Game.Scene.AddComponent<ETModel.TimerComponent>();
+        ETModel.Game.Scene.AddComponent<ETModel.NetOuterComponent>();
+        ETModel.Game.Scene.AddComponent<ETModel.ResourcesComponent>();
+        ETModel.Game.Scene.AddComponent<ETModel.SoundComponent>();
+        HotfixCheck.TestAction("", "", (a, b) => Console.WriteLine("HotfixCheck callback2: " + a + ", " + b), s => Console.WriteLine("HotfixCheck callback: " + s));
+        ETHotfix.Init.Start();
 
         var reader = new Thread(() =>
         {

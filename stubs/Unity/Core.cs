@@ -528,6 +528,13 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>Runs async continuations (async void handlers) on the main thread's next frame, as Unity does.</summary>
+    public sealed class MainThreadContext : System.Threading.SynchronizationContext
+    {
+        public override void Post(System.Threading.SendOrPostCallback d, object state) => HostLoop.Post(() => d(state));
+        public override void Send(System.Threading.SendOrPostCallback d, object state) => d(state);
+    }
+
     /// <summary>A field value that Instantiate must not share between the original and its copy (events, lists).</summary>
     public interface ICloneOnInstantiate
     {
@@ -592,7 +599,11 @@ namespace UnityEngine
         public static GameObject Load(string path)
         {
             var file = Resources.FindFile(path, f => f.EndsWith(".view"));
-            if (file == null) throw new FileNotFoundException("no view for prefab '" + path + "'", path);
+            if (file == null)
+            {
+                Debug.LogError("no view for prefab '" + path + "'");
+                return null;
+            }
             var root = new GameObject(Path.GetFileName(path), true) { isAsset = true };
             HostLoop.roots.Remove(root);
             foreach (var raw in File.ReadAllLines(file))
