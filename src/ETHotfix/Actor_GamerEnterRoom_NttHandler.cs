@@ -16,8 +16,8 @@ namespace ETHotfix
         {
             FlyingComponent.Instance.ShowTips("登录成功！");
 
-            DataListenerTools.AddData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.LoginResultMsg);
-            DataListenerTools.SetData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.LoginResultMsg, false);
+            DataListenerTools.AddData(DataListenerServer.GetService("LoginResultData"), Msg.LoginResultMsg);
+            DataListenerTools.SetData(DataListenerServer.GetService("LoginResultData"), Msg.LoginResultMsg, false);
 
             ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Lobby);
             await ETTask.CompletedTask;
