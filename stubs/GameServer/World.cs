@@ -30,5 +30,27 @@ namespace GameServer
         public int VIP;
         public bool IsRealName;
         public Conn Conn;
+        /// <summary>The bag: item id to count (gold and red diamonds are kept apart).</summary>
+        public readonly Dictionary<long, long> Items = new Dictionary<long, long>();
+
+        public void AddGold(long n)
+        {
+            Gold += n;
+            Conn?.Send(new ETHotfix.Actor_UpdateUserGold { AllGold = Gold });
+        }
+
+        public void AddRedDiamond(long n)
+        {
+            RedDiamond += n;
+            Conn?.Send(new ETHotfix.Actor_UpdateUserRedDiamond { AllRedDiamond = RedDiamond });
+        }
+
+        /// <summary>Pays an item: id 1 is gold, 2 red diamonds, the rest go to the bag.</summary>
+        public void AddItem(long id, long n)
+        {
+            if (id == 1) AddGold(n);
+            else if (id == 2) AddRedDiamond(n);
+            else Items[id] = Items.GetValueOrDefault(id) + n;
+        }
     }
 }
