@@ -1,7 +1,10 @@
 /*
- * The connection manager's parts: KCPUseManage holds the state and dispose components that
- * KCPMgrComponentAwakeSystem adds to it.
+ * The gate session's connection parts: KCPUseManage holds the state and dispose components that
+ * KCPMgrComponentAwakeSystem adds to it; KCPLocalizationDispose posts Msg.UserIsOffLine when the
+ * session goes with an error (network lost or connection dropped).
  */
+using BDFramework.DataListener;
+
 namespace ETHotfix
 {
     public class KCPUseManage : Entity
@@ -22,6 +25,17 @@ namespace ETHotfix
     {
         public void Awake()
         {
+        }
+
+        public override void Dispose()
+        {
+            if (IsDisposed) return;
+            base.Dispose();
+            if ((Entity.Entity as Session)?.session.Error != 0)
+            {
+                DataListenerTools.AddData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.UserIsOffLine);
+                DataListenerTools.SetData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.UserIsOffLine, "", true);
+            }
         }
     }
 }

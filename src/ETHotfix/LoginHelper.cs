@@ -135,6 +135,7 @@ namespace ETHotfix
             // The heartbeat is attached to the gate session only after the gate has accepted the
             // key; gate error 100006 above returns before this and before the screen change.
             SessionComponent.Instance.Session.AddComponent<HeartbeatComponent>();
+            SessionComponent.Instance.Session.AddComponent<KCPUseManage>();
 
             //更换场景
             ScreenViewManager.Inst.MainLayer.BeginNavTo(ScreenViewEnum.Lobby);
@@ -353,6 +354,7 @@ namespace ETHotfix
             {
 
                 SessionComponent.Instance.Session.AddComponent<HeartbeatComponent>();
+                SessionComponent.Instance.Session.AddComponent<KCPUseManage>();
 
                 Debug.Log("5");
                 try
