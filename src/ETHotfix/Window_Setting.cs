@@ -260,7 +260,7 @@ namespace ETHotfix
         }
         
         
-        [UIMessageAttribute((int) WinMsg.CustomMessage)]
+        [UIMessageAttribute((int) WinMsg.CloseRealName)]
         private void CustomMessage(UIMessageData msg)
         {
             ShiMing.image.sprite = BResources.Load<Sprite>( "UI/common/btn_huangse");
