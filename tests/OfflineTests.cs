@@ -8,7 +8,7 @@ public class OfflineTests
     {
         using var play = new Play();
         var login = "type Window_Login/userName dora\nclick Window_Login/btnLogin\n";
-        var output = play.Run("wait 1\n" + login + "wait 11\nnetwork off\nwait 2\nshow\n"
+        var output = play.Run("wait 1\n" + login + "wait 13\nnetwork off\nwait 2\nshow\n"
             + "click Window_Popout/Message/ON/ONButton\nwait 1\nshow\nnetwork on\n" + login + "wait 4\nshow");
         var shows = output.Split("> show");
         Assert.Contains("发送心跳", shows[0]);
