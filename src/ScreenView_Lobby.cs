@@ -41,6 +41,7 @@ public class ScreenView_Lobby : IScreenView
             UIManager.Inst.LoadWindow(WinEnum.Win_Popout);
             UIManager.Inst.LoadWindow(WinEnum.Win_Setting);
             UIManager.Inst.LoadWindow(WinEnum.Win_RedPocket);
+            UIManager.Inst.LoadWindow(WinEnum.Win_HeroInfos);
             UIManager.Inst.LoadWindow(WinEnum.Win_FirstCharge);
             UIManager.Inst.LoadWindow(WinEnum.Win_Shop);
             Debug.Log("进入Lobby");
@@ -95,6 +96,7 @@ public class ScreenView_Lobby : IScreenView
         UIManager.Inst.CloseWindow(WinEnum.Win_Popout, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_Setting, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_RedPocket, true);
+        UIManager.Inst.CloseWindow(WinEnum.Win_HeroInfos, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_FirstCharge, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_Shop, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_Exchange, true);

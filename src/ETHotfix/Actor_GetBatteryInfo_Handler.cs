@@ -20,6 +20,8 @@ namespace ETHotfix
             BDebug.Log("BatteryCount:" + message.Batterys.count);
             MapHelper.BatteryInfos.Clear();
             MapHelper.BatteryInfos.AddRange(message.Batterys);
+            BDFramework.DataListener.DataListenerTools.AddData(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.BatteryInfo);
+            BDFramework.DataListener.DataListenerTools.SetData(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.BatteryInfo, message);
             #endregion
 
             await ETTask.CompletedTask;

@@ -52,6 +52,8 @@ namespace ETHotfix
         {
             Instance = this;
             CurrentCannonMultipleInfo = MapHelper.GetCannonMultipleInfoByWeapon(CurrentWeapon);
+            foreach (var i in heroIndexs)
+                idBatterys[i] = ComponentFactory.Create<BatterySeat, GameObject>(GameObject.Instantiate(BResources.Load<GameObject>("Prefabs/Battery/Seat"), GameObject.transform));
         }
 
         public override void Dispose()

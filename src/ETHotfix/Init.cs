@@ -26,6 +26,7 @@ namespace ETHotfix
             Game.Scene.AddComponent<ExchangeComponent>();
             Game.Scene.AddComponent<WorldBossComponent>();
             Game.Scene.AddComponent<GameBackgroundComponent>();
+            Game.Scene.AddComponent<DBComponent>();
             Game.Scene.AddComponent<PlaneComponent>();
             Game.Scene.AddComponent<PlayerComponent>();
             Game.Scene.AddComponent<FireComponent>();

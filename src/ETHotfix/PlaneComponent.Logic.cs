@@ -73,6 +73,7 @@ namespace ETHotfix
                 OnNewPlaneGroup);
 
             InitAllPlanePool();
+            PlanePool = PlaneObjectPool["Prefabs/Plane/2"];
             IEnumeratorTool.StartCoroutine(RunPlaneGroup());
             
             PathConfigs = JsonMapper.ToObject<List<PathConfig>>(BDFramework.ResourceMgr.BResources.Load<TextAsset>("Config/bezierpoints").text);

@@ -127,7 +127,7 @@ namespace ETHotfix
             var reward = info.RedPocketConfig[index].RedPocketCodition;
 
             long count = (reward - hp) / (equipCannonMulitpleInfo.Level);
-            var last =  (reward - count * (enemyCount * equipCannonMulitpleInfo.Level));
+            var last =  (reward - hp - count * (enemyCount * equipCannonMulitpleInfo.Level));
             if (last > 0)
             {
                 count++;

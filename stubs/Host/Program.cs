@@ -115,6 +115,12 @@ public static class Program
                     var xy = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
                     LeanTouch.HostFinger(xy[0], xy[1], parts[0] == "down");
                     break;
+                case "open":
+                    var win = (BDFramework.UI.WinEnum)Enum.Parse(typeof(BDFramework.UI.WinEnum), arg);
+                    BDFramework.UFlux.UIManager.Inst.LoadWindow(win);
+                    BDFramework.UFlux.UIManager.Inst.ShowWindow(win, true, BDFramework.UFlux.UILayer.Center);
+                    break;
+                case "nav": BDFramework.ScreenView.ScreenViewManager.Inst.MainLayer.BeginNavTo((Game.ScreenViewEnum)Enum.Parse(typeof(Game.ScreenViewEnum), arg)); break;
                 case "network":
                     HostSettings.Network = arg == "off" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
                     break;

@@ -1,5 +1,6 @@
 // Stand-in for SuperScrollView's LoopListView2: every item 0..count-1 is built through the caller's callback
-// (no virtualisation) from a template child of the list's content, found by name and kept inactive.
+// (no virtualisation) from a template child of the list's content, found by name and kept inactive; a refreshed
+// item is recycled (hidden, reused by the next NewListViewItem of its template).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +19,7 @@ namespace SuperScrollView
     public class LoopListView2 : Behaviour
     {
         Func<LoopListView2, int, LoopListViewItem2> onGetItemByIndex;
-        List<LoopListViewItem2> shown = new List<LoopListViewItem2>();
+        List<LoopListViewItem2> shown = new List<LoopListViewItem2>(), pool = new List<LoopListViewItem2>();
         List<Transform> templates;
         int count;
 
@@ -67,6 +68,8 @@ namespace SuperScrollView
         {
             var template = templates?.FirstOrDefault(t => t != null && t.name == itemPrefabName);
             if (template == null) { Debug.LogError("LoopListView2 " + name + ": no item template " + itemPrefabName); return null; }
+            var reused = pool.FirstOrDefault(p => p.ItemPrefabName == itemPrefabName);
+            if (reused != null) { pool.Remove(reused); reused.gameObject.SetActive(true); return reused; }
             var go = Instantiate(template.gameObject, ContainerTrans);
             go.name = itemPrefabName;
             go.SetActive(true);
@@ -82,9 +85,11 @@ namespace SuperScrollView
             return item;
         }
 
-        static void Drop(LoopListViewItem2 item)
+        void Drop(LoopListViewItem2 item)
         {
-            if (item != null) DestroyImmediate(item.gameObject);
+            if (item == null) return;
+            item.gameObject.SetActive(false);
+            pool.Add(item);
         }
     }
 }

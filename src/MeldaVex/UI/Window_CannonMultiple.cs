@@ -48,6 +48,7 @@ namespace MeldaVex.UI
 
 
 			DataListenerTools.AddListener(DataListenerServer.Create("ChangeWindow"), Msg.ChangeWindow, (o) => { OnChangeWindowListener(o); });
+			DataListenerTools.AddListener(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.UnLockCannonMultiple, onUnLockCannonMultipe);
 			
 		}
 		private void onUnLockCannonMultipe(object obj)
@@ -110,13 +111,13 @@ namespace MeldaVex.UI
 
 			Props.PropsLevelItems.Clear();
 			BDebug.LogError("Count---->" + MapHelper.CannonMultipleInfos.Count);
+			maxCannonMultipleInfo = MapHelper.CannonMultipleMaxUnloCkInfo();
 			if (!_isLoopListViewInit)
 			{
 				loopListView2.InitListView(MapHelper.CannonMultipleInfos.Count, OnGetItemByIndex);
 				_isLoopListViewInit = true;
 			}
 
-			maxCannonMultipleInfo = MapHelper.CannonMultipleMaxUnloCkInfo();
 		}
 
 
