@@ -54,11 +54,15 @@ namespace GameServer
             c.Send(r);
         }
 
-        static void Batteries(Conn c, Actor_GetBatteryInfo m)
+        static void BatteryInfo(Conn c, Actor_GetBatteryInfo m)
         {
             var r = new Actor_GetBatteryInfo();
-            for (int id = 1; id <= 3; id++)
-                r.Batterys.Add(new BatteryInfo { BatteryId = id, NickName = "炮台" + id, PrefabPath = id.ToString(), IsUnLock = id == 1, UnLockRedDiamond = id * 1000 });
+            foreach (var b in Batteries)
+                r.Batterys.Add(new BatteryInfo
+                {
+                    BatteryId = b.Id, NickName = b.Name, PrefabPath = b.Id.ToString(), Picture = b.Id.ToString(), UnLockRedDiamond = b.Cost,
+                    IsUnLock = c.User.BatteriesUnLocked.Contains(b.Id), IsInBattle = c.User.BatteriesInBattle.Contains(b.Id)
+                });
             c.Send(r);
         }
 
