@@ -13,7 +13,7 @@ public class UnopenedTests
         Assert.Contains("MonsterName text=\"怪物 Lv1\"", output);
         Assert.Contains("targetPostion:(1.00, 1.00, 0.00)", output);
         Assert.Contains("Price text=\"0.1万-0.5万\"", output);
-        Assert.Contains("ProgressState text=\"再点杀<color=#87E162>100</color>下可领取\"", output);
+        Assert.Contains("ProgressState text=\"再点杀<color=#87E162>10</color>下可领取\"", output);
         Assert.Contains("text=\"解锁成功\"", output);
     }
 }
