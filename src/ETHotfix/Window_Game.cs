@@ -959,7 +959,7 @@ namespace ETHotfix
         //刷新排行榜
         private void RefreshRankData()
         {
-            if (RankData == null || RankData.SelfBossIndex == null || RankData.SelfBossIndex.Count == 0)
+            if (RankData == null || RankData.SelfBossIndex == null || RankData.SelfBossIndex.Count == 0 || WorldBossComponent.Instance.BossId < 1000)
             {
                 return;
             }

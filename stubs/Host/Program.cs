@@ -136,13 +136,16 @@ public static class Program
         else Console.WriteLine("error: nothing to click at " + path);
     }
 
-    /// <summary>The first active object (depth first) whose hierarchy path ends with the given tail.</summary>
+    /// <summary>The first (or with "#N" the N-th) active object, depth first, whose hierarchy path ends with the given tail.</summary>
     static GameObject Find(string tail)
     {
+        int hash = tail.LastIndexOf('#');
+        if (hash < 0 || !int.TryParse(tail.Substring(hash + 1), out int n)) n = 1;
+        else tail = tail.Substring(0, hash);
         GameObject Walk(GameObject g, string path)
         {
             if (!g.activeInHierarchy) return null;
-            if (path == tail || path.EndsWith("/" + tail)) return g;
+            if ((path == tail || path.EndsWith("/" + tail)) && --n == 0) return g;
             foreach (Transform c in g.transform)
             {
                 var hit = Walk(c.gameObject, path + "/" + c.name);

@@ -1,5 +1,6 @@
 // Stand-in for SuperScrollView's LoopListView2: every item 0..count-1 is built through the caller's callback
-// (no virtualisation) from a template child of the list's content, found by name and kept inactive.
+// (no virtualisation) from a template child of the list's content, found by name and kept inactive; items
+// dropped by a refresh go back to a pool and are handed out again.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,6 +20,7 @@ namespace SuperScrollView
     {
         Func<LoopListView2, int, LoopListViewItem2> onGetItemByIndex;
         List<LoopListViewItem2> shown = new List<LoopListViewItem2>();
+        readonly List<LoopListViewItem2> pool = new List<LoopListViewItem2>();
         List<Transform> templates;
         int count;
 
@@ -65,6 +67,14 @@ namespace SuperScrollView
 
         public LoopListViewItem2 NewListViewItem(string itemPrefabName)
         {
+            var pooled = pool.FirstOrDefault(p => p.ItemPrefabName == itemPrefabName);
+            if (pooled != null)
+            {
+                pool.Remove(pooled);
+                pooled.transform.SetAsLastSibling();
+                pooled.gameObject.SetActive(true);
+                return pooled;
+            }
             var template = templates?.FirstOrDefault(t => t != null && t.name == itemPrefabName);
             if (template == null) { Debug.LogError("LoopListView2 " + name + ": no item template " + itemPrefabName); return null; }
             var go = Instantiate(template.gameObject, ContainerTrans);
@@ -82,9 +92,11 @@ namespace SuperScrollView
             return item;
         }
 
-        static void Drop(LoopListViewItem2 item)
+        void Drop(LoopListViewItem2 item)
         {
-            if (item != null) DestroyImmediate(item.gameObject);
+            if (item == null) return;
+            item.gameObject.SetActive(false);
+            pool.Add(item);
         }
     }
 }
