@@ -118,6 +118,11 @@ public static class Program
                 case "network":
                     HostSettings.Network = arg == "off" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
                     break;
+                case "pause":
+                case "resume":
+                    foreach (var go in HostLoop.Roots.SelectMany(r => r.GetComponentsInChildren<Transform>()).Select(t => t.gameObject).ToList())
+                        HostLoop.SendMessage(go, "OnApplicationPause", parts[0] == "pause");
+                    break;
                 default: Console.WriteLine("error: unknown command " + parts[0]); break;
             }
         }

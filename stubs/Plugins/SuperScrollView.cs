@@ -82,9 +82,10 @@ namespace SuperScrollView
             return item;
         }
 
+        /// <summary>A dropped item goes out of sight but stays alive, as in the list's pool: a late callback on it still finds its children.</summary>
         static void Drop(LoopListViewItem2 item)
         {
-            if (item != null) DestroyImmediate(item.gameObject);
+            if (item != null) item.gameObject.SetActive(false);
         }
     }
 }
