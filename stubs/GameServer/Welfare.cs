@@ -12,7 +12,6 @@ namespace GameServer
         public DateTime SignDay, OnlineDay, OnlineSince, OnlineSeen, FullOnlineDay;
         public Conn OnlineConn;
         public readonly HashSet<string> OnlineGot = new HashSet<string>();
-        public readonly HashSet<DateTime> LoginDays = new HashSet<DateTime>();
         public bool LoginRewardGot;
     }
 
