@@ -40,7 +40,8 @@ namespace ETHotfix
 
         public void Clear()
         {
-            index = points.Count - 1;
+            if (points != null)
+                index = points.Count - 1;
         }
 
         void Update()

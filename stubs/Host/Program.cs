@@ -102,7 +102,7 @@ public static class Program
             {
                 case "quit": return false;
                 case "wait": waitUntil = now + float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture); break;
-                case "show": Show(GameObject.Find("UIRoot"), 0); break;
+                case "show": Show(arg.Length > 0 ? Find(arg) : GameObject.Find("UIRoot"), 0, arg.Length > 0); break;
                 case "click": Click(arg); break;
                 case "type":
                     var sp = arg.Split(' ', 2);
@@ -153,7 +153,7 @@ public static class Program
         return HostLoop.Roots.Select(r => Walk(r, r.name)).FirstOrDefault(g => g != null);
     }
 
-    static void Show(GameObject g, int depth)
+    static void Show(GameObject g, int depth, bool at = false)
     {
         if (g == null || !g.activeInHierarchy) return;
         var line = new StringBuilder(new string(' ', depth * 2)).Append(g.name);
@@ -168,7 +168,8 @@ public static class Program
         if (toggle != null) line.Append(" isOn=").Append(toggle.isOn);
         var button = g.GetComponent<Button>();
         if (button != null) line.Append(button.interactable ? " [button]" : " [button, off]");
+        if (at) line.Append(FormattableString.Invariant($" at=({g.transform.position.x:0.00}, {g.transform.position.y:0.00})"));
         Console.WriteLine(line);
-        foreach (Transform c in g.transform) Show(c.gameObject, depth + 1);
+        foreach (Transform c in g.transform) Show(c.gameObject, depth + 1, at);
     }
 }
