@@ -15,7 +15,7 @@ namespace GameServer
     public static partial class Rules
     {
         const int RealNameInvalid = 300101;
-        static readonly int[] CannonLevels = { 10, 100, 500, 1000, 5000, 10000 };
+        static long[] CannonLevels => CannonState.Levels;
 
         static void Ready(Conn c, Actor_GamerReady_MeldaVex m) =>
             c.Later(1500, () =>
@@ -49,9 +49,7 @@ namespace GameServer
                 u.GotStarterCards = true;
                 for (int id = 101; id <= 104; id++) u.AddItem(id, 3);
             }
-            var r = new Actor_BagInfo();
-            foreach (var item in u.Items) r.Items.Add(new ItemInfo { ItemId = item.Key, Num = item.Value });
-            c.Send(r);
+            c.Send(BagOf(u));
         }
 
         static void BatteryInfo(Conn c, Actor_GetBatteryInfo m)
@@ -76,7 +74,7 @@ namespace GameServer
                 r.CannonMultiples.Add(new CannonMultipleInfo
                 {
                     CannonMultipleId = id, Level = CannonLevels[id - 1], Name = CannonLevels[id - 1] + "倍", PrefabPath = CannonLevels[id - 1].ToString(),
-                    Quality = id, UnLockRedDiamond = CannonLevels[id - 1] * 2, IsUnLock = u.UnlockedCannons.Contains(id), IsEquip = u.EquippedCannon == id,
+                    Quality = id, UnLockRedDiamond = (int) CannonLevels[id - 1] * 2, IsUnLock = u.UnlockedCannons.Contains(id), IsEquip = u.EquippedCannon == id,
                 });
             return r;
         }
