@@ -46,14 +46,16 @@ public class BattleTests
     public void KillsDropCardsUseOneFrenzyAndNoneLeftOpensBuyItem()
     {
         using var play = new Play();
-        var output = play.Run(Login.Replace("NAME", "ace") + "click Window_LobbyMenu/JinBiButton\nwait 3\ndown 540 900\nwait 10\nup 540 900\n" +
-            "show MidRight/KuangBaoBtn\nclick MidRight/KuangBaoBtn\nwait 1\nshow Window_Flying\nshow MidRight/KuangBaoBtn\nshow MidRight/AutoAttackBtn\n" +
-            "click MidRight/KuangBaoBtn\nwait 0.5\nshow Window_BuyItem");
+        var use = "click MidRight/KuangBaoBtn\nwait 0.5\n";
+        var output = play.Run(Login.Replace("NAME", "ace") + "click Window_LobbyMenu/JinBiButton\nwait 3\nshow MidRight/KuangBaoBtn\n" +
+            "down 540 900\nwait 10\nup 540 900\nshow MidRight/KuangBaoBtn\n" + use + use + use + use +
+            "show Window_Flying\nshow MidRight/KuangBaoBtn\nshow MidRight/AutoAttackBtn\n" + use + "show Window_BuyItem");
         var button = Shown(output, "show MidRight/KuangBaoBtn");
-        Assert.Contains("Num text=\"1\"", button[0]);
+        Assert.Contains("Num text=\"3\"", button[0]);
+        Assert.Contains("Num text=\"4\"", button[1]);
         Assert.Contains("text=\"使用成功\"", Shown(output, "show Window_Flying")[0]);
-        Assert.Contains("Num text=\"0\"", button[1]);
-        Assert.Matches("Time text=\"(19|20)\"", button[1]);
+        Assert.Contains("Num text=\"0\"", button[2]);
+        Assert.Matches("Time text=\"(19|20)\"", button[2]);
         Assert.Contains("Open", Shown(output, "show MidRight/AutoAttackBtn")[0]);
         Assert.Contains("Name text=\"狂暴卡\"", Shown(output, "show Window_BuyItem")[0]);
     }
