@@ -6,7 +6,6 @@ using BDFramework.Mgr;
 
 namespace ETHotfix
 {
-    [MessageHandler]
     /// <summary>
     /// 攻击特殊鱼的返回
     /// </summary>

@@ -67,7 +67,8 @@ namespace GameServer
             var now = DateTime.Now;
             foreach (var gone in u.BattlePlanes.Where(p => p.Value.Until < now).Select(p => p.Key).ToList()) u.BattlePlanes.Remove(gone);
             var group = new Actor_NewPlaneGroup { ServerTime = now.Ticks };
-            for (int i = 0; i < 3 && now >= u.BattleFrozenUntil; i++)
+            bool special = SpecialWave(u, group, now);
+            for (int i = 0; i < 3 && now >= u.BattleFrozenUntil && !special; i++)
             {
                 int level = PlaneLevels[World.Random.Next(PlaneLevels.Length)];
                 var start = now.AddSeconds(1.3 * i);
@@ -100,6 +101,7 @@ namespace GameServer
                 r.Message = "金币不足";
                 c.Send(r);
                 u.AddGold(0);
+                Relief(c);
                 return;
             }
             u.Gold -= cannon.Level;
@@ -108,7 +110,7 @@ namespace GameServer
                 r.Error = 1;
                 r.Message = "敌机已离开";
             }
-            else
+            else if (!SpecialHit(c, plane, cannon, r))
             {
                 r.MonsterId = plane.Info.PlaneId;
                 r.Level = plane.Info.Level;

@@ -11,7 +11,7 @@ namespace GameServer
         static readonly Dictionary<string, (UserState User, int GoodId)> PayOrders = new Dictionary<string, (UserState, int)>();
         static int nextPayOrder;
 
-        static void ChargeDetails(Conn c, Actor_GetUserChargeDetails m) => c.Send(new Actor_GetUserChargeDetails());
+        static void ChargeDetails(Conn c, Actor_GetUserChargeDetails m) => c.Send(new Actor_GetUserChargeDetails { TotalCharge = VipCharge(c.User) });
 
         static void PayNewOrder(Conn c, Actor_PayNewOrder m)
         {
