@@ -15,9 +15,10 @@ public sealed class Play : IDisposable
     public readonly int Port = FreePort(), HttpPort = FreePort();
     public readonly string Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".json");
 
-    public Play()
+    /// <summary>serverArgs: more server options, e.g. "--vip NAME=1" gives an account a VIP level.</summary>
+    public Play(string serverArgs = "")
     {
-        server = Start("GameServer.dll", $"--listen 127.0.0.1:{Port} --http 127.0.0.1:{HttpPort}");
+        server = Start("GameServer.dll", $"--listen 127.0.0.1:{Port} --http 127.0.0.1:{HttpPort} {serverArgs}");
         var first = server.StandardOutput.ReadLine();
         if (first == null || !first.StartsWith("game server on")) throw new InvalidOperationException("server: " + first + server.StandardError.ReadToEnd());
     }

@@ -15,7 +15,7 @@ namespace GameServer
     public static partial class Rules
     {
         const int GateHp = 3, BossSeconds = 60;
-        /// <summary>One special plane alone every third wave, in turn: a VIP gate, the four specials, the three partners.</summary>
+        /// <summary>One special plane alone every third wave, in turn: a VIP gate (down the middle), the four specials, the three partners.</summary>
         static readonly int[] Specials = { 500, 2000, 2001, 2002, 2003, 503, 504, 505 };
         static readonly string[] SpecialPrefabs = { "heidong", "YaoQianShu", "GoldBaoZhu", "JuBaoPen", "Treasure", "special" };
 
@@ -47,7 +47,7 @@ namespace GameServer
             if (id > 502 && id < 506 && Vip(u) < id - 502) return false;
             string prefab = id < 503 ? "heidong" + (id - 499) : id < 506 ? "special" + (id - 502) : SpecialPrefabs[id - 1999];
             var p = new Actor_NewPlane { PlaneId = id, Level = id == 2001 ? 100 : id < 506 ? (id - 502) * 30 : 50, PlanePrefab = "Prefabs/Plane/" + prefab,
-                RouteId = World.Random.Next(1, 6), Speed = 30, ObjectId = u.UserId + "-" + ++planeCount };
+                RouteId = id < 503 ? 5 : World.Random.Next(1, 6), Speed = 30, ObjectId = u.UserId + "-" + ++planeCount };
             double flight = 49 * 0.05 / (p.Speed / 100);
             u.BattlePlanes[p.ObjectId] = new BattlePlane { Info = p, Hp = id < 503 ? GateHp : id < 2000 ? 2 : 3, Until = now.AddSeconds(flight + 5) };
             group.PlaneDatas.Add(new PlaneData { PlaneId = p.PlaneId, PlanePrefab = p.PlanePrefab, RouteId = p.RouteId, Speed = p.Speed, Level = p.Level,

@@ -1,0 +1,44 @@
+// Jobs 21-23: the world-boss round, boss help and reward popups, the novice guide, through the host and the server stand-in.
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class BossTests
+{
+    const string Login = "wait 1\ntype Window_Login/userName NAME\nclick Window_Login/btnLogin\nwait 4\nclick SkipBtn\n";
+    const string Centre = "down 540 960\nup 540 960\n";
+
+    static string[] Shown(string output, string command) => output.Split("> " + command + "\n").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
+
+    [Fact]
+    public void VipGateShotDownStartsTheBossRoundWithHpRankAndBoxesThatPay()
+    {
+        using var play = new Play("--vip boss=1");
+        var output = play.Run(Login.Replace("NAME", "boss") + "click Window_LobbyMenu/JinBiButton\nwait 1\ndown 540 1300\nwait 12\nup 540 1300\nwait 1\n" +
+            "show Window_Game/Boss\nshow RankInfo/Self\nclick Boss/Box/50\nwait 1\nshow Window_Get");
+        var boss = Shown(output, "show Window_Game/Boss")[0];
+        Assert.Contains("Name text=\"深渊恐惧Lv???\"", boss);
+        Assert.Matches("Value text=\"99\\.\\d\\d%\"", boss);
+        Assert.Matches("Time text=\"[1-5]\\d\"", boss);
+        Assert.Contains("50 [button]", boss);
+        Assert.Matches("Text text=\"[1-9]\\d*0000\"", Shown(output, "show RankInfo/Self")[0]);
+        Assert.Contains("text=\"金币 x50\"", Shown(output, "show Window_Get")[0]);
+    }
+
+    [Fact]
+    public void NoviceGuideLeadsANewUserIntoTheRedPacketMapAndAutoFireThenSkipCloses()
+    {
+        using var play = new Play();
+        var output = play.Run("wait 1\ntype Window_Login/userName rookie\nclick Window_Login/btnLogin\nwait 4\nshow Window_Novice\n" + Centre +
+            "click Step1/BackGround\nwait 0.5\n" + Centre + "click Step2/BackGround\nwait 0.5\n" + Centre + "click Step3/BackGround\nwait 6\nshow Window_Novice\n" +
+            Centre + "click Step4/BackGround\nwait 0.5\n" + Centre + "click Step5/BackGround\nwait 0.5\n" + Centre + "click Step6/BackGround\nwait 0.5\n" +
+            "show MidRight/AutoAttackBtn\nclick SkipBtn\nwait 0.5\nshow");
+        var novice = Shown(output, "show Window_Novice");
+        Assert.Contains("Step1", novice[0]);
+        Assert.Contains("Step4", novice[1]);
+        Assert.Contains("Open", Shown(output, "show MidRight/AutoAttackBtn")[0]);
+        var last = Shown(output, "show").Last();
+        Assert.Contains("RedPocketProgressBar", last);
+        Assert.DoesNotContain("Window_Novice", last);
+    }
+}
