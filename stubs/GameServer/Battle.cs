@@ -134,6 +134,7 @@ namespace GameServer
             }
             c.Send(r);
             u.AddGold(0);
+            Relief(c);
             if (cannon.Next > CannonState.Levels.Length) return;
             cannon.Progress += cannon.Level;
             long next = CannonState.Levels[cannon.Next - 1];

@@ -166,10 +166,10 @@ namespace GameServer
         static void JuBaoPen(Conn c, Actor_JuBaoPenReward m)
         {
             var u = c.User;
-            var r = new Actor_JuBaoPenReward { IsOver = m.IsOver };
-            if (u.JbpScore <= 0) { r.Error = 1; r.Message = "聚宝盆已结束"; r.IsOver = true; }
-            else if (m.IsOver)
+            var r = new Actor_JuBaoPenReward();
+            if (m.IsOver || u.JbpScore <= 0)
             {
+                r.IsOver = true;
                 r.Score = u.JbpScore;
                 u.AddGold(u.JbpScore * CannonState.Of(u).Level);
                 u.JbpScore = 0;
@@ -179,8 +179,8 @@ namespace GameServer
             {
                 u.JbpScore += World.Random.Next(1, 6);
                 u.JbpFailRate += 10;
+                r.Score = u.JbpScore;
             }
-            r.Score = r.Score > 0 ? r.Score : u.JbpScore;
             r.FailRate = u.JbpFailRate;
             c.Send(r);
         }
