@@ -26,6 +26,18 @@ public class BossTests
     }
 
     [Fact]
+    public void BossHelpNeedsItsVipLevelCostsGoldAndShowsThePayInWinGet()
+    {
+        using var play = new Play("--vip helper=1");
+        var output = play.Run(Login.Replace("NAME", "helper") + "click Window_LobbyMenu/JinBiButton\nwait 1\nclick MidLeft/Btn2\nwait 0.3\nshow Window_Flying\n" +
+            "click MidLeft/Btn1\nwait 0.3\nshow Window_Popout\nclick Popout/ON/ONButton\nwait 4\nshow Window_Get");
+        Assert.Contains("该伙伴需要VIP2才能支援哦！", Shown(output, "show Window_Flying")[0]);
+        Assert.Contains("200金币", Shown(output, "show Window_Popout")[0]);
+        var paid = int.Parse(Regex.Match(Shown(output, "show Window_Get")[0], "金币 x(\\d+)").Groups[1].Value);
+        Assert.InRange(paid, 160, 240);
+    }
+
+    [Fact]
     public void NoviceGuideLeadsANewUserIntoTheRedPacketMapAndAutoFireThenSkipCloses()
     {
         using var play = new Play();
