@@ -55,7 +55,8 @@ namespace GameServer
             return true;
         }
 
-        /// <summary>Hits on gates, world bosses, partners and the reward planes 2000/2002/2003; false for the rest (plain planes, 2001).</summary>
+        /// <summary>Hits on gates (a gate above the user's VIP level takes none), world bosses, partners and the reward planes
+        /// 2000/2002/2003; false for the rest (plain planes, 2001).</summary>
         static bool SpecialHit(Conn c, BattlePlane plane, CannonState cannon, Actor_AttackMonster r)
         {
             var u = c.User;
@@ -65,7 +66,7 @@ namespace GameServer
             r.Level = plane.Info.Level;
             if (id <= 502)
             {
-                if (Vip(u) < id - 499) { r.Error = 2; r.Message = "VIP" + (id - 499) + "才能开启"; return true; }
+                if (Vip(u) < id - 499) return true;
                 int b = id - 500;
                 r.BossActionPercent = (double)(GateHp - --plane.Hp) / GateHp;
                 if (plane.Hp > 0) return true;
