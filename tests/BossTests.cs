@@ -13,7 +13,8 @@ public class BossTests
     [Fact]
     public void VipGateShotDownStartsTheBossRoundWithHpRankAndBoxesThatPay()
     {
-        using var play = new Play("--vip boss=1");
+        using var play = new Play(inProcess: true);
+        Play.SetVip("boss", 1);
         var output = play.Run(Login.Replace("NAME", "boss") + "click Window_LobbyMenu/JinBiButton\nwait 1\ndown 540 1300\nwait 12\nup 540 1300\nwait 1\n" +
             "show Window_Game/Boss\nshow RankInfo/Self\nclick Boss/Box/50\nwait 1\nshow Window_Get");
         var boss = Shown(output, "show Window_Game/Boss")[0];
@@ -28,7 +29,8 @@ public class BossTests
     [Fact]
     public void BossHelpNeedsItsVipLevelCostsGoldAndShowsThePayInWinGet()
     {
-        using var play = new Play("--vip helper=1");
+        using var play = new Play(inProcess: true);
+        Play.SetVip("helper", 1);
         var output = play.Run(Login.Replace("NAME", "helper") + "click Window_LobbyMenu/JinBiButton\nwait 1\nclick MidLeft/Btn2\nwait 0.3\nshow Window_Flying\n" +
             "click MidLeft/Btn1\nwait 0.3\nshow Window_Popout\nclick Popout/ON/ONButton\nwait 4\nshow Window_Get");
         Assert.Contains("该伙伴需要VIP2才能支援哦！", Shown(output, "show Window_Flying")[0]);

@@ -15,10 +15,17 @@ public sealed class Play : IDisposable
     public readonly int Port = FreePort(), HttpPort = FreePort();
     public readonly string Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".json");
 
-    /// <summary>serverArgs: more server options, e.g. "--vip NAME=1" gives an account a VIP level.</summary>
-    public Play(string serverArgs = "")
+    /// <summary>inProcess: the server runs in the test's own process, so a test can set a user's state (see SetVip).</summary>
+    public Play(bool inProcess = false)
     {
-        server = Start("GameServer.dll", $"--listen 127.0.0.1:{Port} --http 127.0.0.1:{HttpPort} {serverArgs}");
+        var args = $"--listen 127.0.0.1:{Port} --http 127.0.0.1:{HttpPort}";
+        if (inProcess)
+        {
+            new Thread(() => GameServer.Program.Main(args.Split(' '))) { IsBackground = true }.Start();
+            for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(50);
+            return;
+        }
+        server = Start("GameServer.dll", args);
         var first = server.StandardOutput.ReadLine();
         if (first == null || !first.StartsWith("game server on")) throw new InvalidOperationException("server: " + first + server.StandardError.ReadToEnd());
     }
@@ -37,6 +44,18 @@ public sealed class Play : IDisposable
         if (!host.WaitForExit(120000)) host.Kill();
         host.WaitForExit();
         lock (output) return output.ToString();
+    }
+
+    bool Listening()
+    {
+        try { using (new TcpClient("127.0.0.1", Port)) return true; }
+        catch (SocketException) { return false; }
+    }
+
+    /// <summary>Gives an account the VIP level of a paid charge. Test code only: the billing stand-in never pays.</summary>
+    public static void SetVip(string account, int level)
+    {
+        lock (GameServer.World.Lock) GameServer.World.Account("4:" + account, out _).VIP = level;
     }
 
     static Process Start(string dll, string args)
@@ -60,7 +79,7 @@ public sealed class Play : IDisposable
 
     public void Dispose()
     {
-        try { server.Kill(); server.WaitForExit(); } catch (InvalidOperationException) { }
+        try { server?.Kill(); server?.WaitForExit(); } catch (InvalidOperationException) { }
         File.Delete(Prefs);
     }
 }

@@ -19,21 +19,8 @@ namespace GameServer
         static readonly int[] Specials = { 500, 2000, 2001, 2002, 2003, 503, 504, 505 };
         static readonly string[] SpecialPrefabs = { "heidong", "YaoQianShu", "GoldBaoZhu", "JuBaoPen", "Treasure", "special" };
 
-        /// <summary>VIP levels given to accounts by the option `--vip ACCOUNT=LEVEL[,...]` (e.g. test accounts).</summary>
-        static int Vip(UserState u)
-        {
-            var args = Environment.GetCommandLineArgs();
-            int i = Array.IndexOf(args, "--vip");
-            foreach (var kv in i >= 0 && i + 1 < args.Length ? args[i + 1].Split(',') : new string[0])
-            {
-                var p = kv.Split('=');
-                if (p.Length == 2 && World.Accounts.Any(a => a.Value == u && a.Key.Split(':').Last() == p[0])) u.VIP = Math.Max(u.VIP, int.Parse(p[1]));
-            }
-            return u.VIP;
-        }
-
         /// <summary>The charge that makes the client's VIP table (level² × 50) give the user's VIP level.</summary>
-        static int VipCharge(UserState u) => Vip(u) * Vip(u) * 50;
+        static int VipCharge(UserState u) => u.VIP * u.VIP * 50;
 
         static long BossHp(int b) => Math.Max(0, BossMaxHp - World.Accounts.Values.Distinct().Sum(x => x.BossDamage[b]));
 
@@ -44,7 +31,7 @@ namespace GameServer
             if (++u.BattleWaves % 3 != 1) return false;
             int id = Specials[u.BattleWaves / 3 % Specials.Length];
             if (id == 500) id += u.BattleWaves / 3 / Specials.Length % 3;
-            if (id > 502 && id < 506 && Vip(u) < id - 502) return false;
+            if (id > 502 && id < 506 && u.VIP < id - 502) return false;
             string prefab = id < 503 ? "heidong" + (id - 499) : id < 506 ? "special" + (id - 502) : SpecialPrefabs[id - 1999];
             var p = new Actor_NewPlane { PlaneId = id, Level = id == 2001 ? 100 : id < 506 ? (id - 502) * 30 : 50, PlanePrefab = "Prefabs/Plane/" + prefab,
                 RouteId = id < 503 ? 5 : World.Random.Next(1, 6), Speed = 30, ObjectId = u.UserId + "-" + ++planeCount };
@@ -66,7 +53,7 @@ namespace GameServer
             r.Level = plane.Info.Level;
             if (id <= 502)
             {
-                if (Vip(u) < id - 499) return true;
+                if (u.VIP < id - 499) return true;
                 int b = id - 500;
                 r.BossActionPercent = (double)(GateHp - --plane.Hp) / GateHp;
                 if (plane.Hp > 0) return true;
@@ -193,7 +180,7 @@ namespace GameServer
             var r = new Actor_GameBossHelp { BossHelpId = m.BossHelpId };
             long cost = m.BossHelpId >= 1 && m.BossHelpId <= 3 ? new long[] { 20, 100, 300 }[m.BossHelpId - 1] * CannonState.Of(u).Level : 0;
             if (cost == 0) { r.Error = 1; r.Message = "伙伴不存在"; }
-            else if (Vip(u) < m.BossHelpId) { r.Error = 2; r.Message = "该伙伴需要VIP" + m.BossHelpId + "才能支援哦！"; }
+            else if (u.VIP < m.BossHelpId) { r.Error = 2; r.Message = "该伙伴需要VIP" + m.BossHelpId + "才能支援哦！"; }
             else if (u.Gold < cost) { r.Error = NoGold; r.Message = "金币不足"; }
             else
             {
@@ -210,7 +197,7 @@ namespace GameServer
             var u = c.User;
             if (u.ReliefDay != DateTime.Today) { u.ReliefDay = DateTime.Today; u.ReliefCount = 0; }
             if (u.Gold >= CannonState.Levels[0] || u.ReliefCount >= 3) return;
-            var r = new Actor_ReliefRewardInfo { Gold = 3000 * (100 + 5 * Vip(u)) / 100, TodayGetCount = ++u.ReliefCount, TodayMaxCount = 3 };
+            var r = new Actor_ReliefRewardInfo { Gold = 3000 * (100 + 5 * u.VIP) / 100, TodayGetCount = ++u.ReliefCount, TodayMaxCount = 3 };
             u.AddGold(r.Gold);
             c.Send(r);
         }
