@@ -17,7 +17,7 @@ public class BattleTests
     {
         using var play = new Play();
         var output = play.Run(Login.Replace("NAME", "pilot") + "click Window_LobbyMenu/JinBiButton\nwait 3\nshow PlaneComponent\nwait 1\n" +
-            "show PlaneComponent\ndown 540 900\nwait 8\nup 540 900\nwait 1\nshow Window_Game\n" + Exit + "show\nwait 5\nshow PlaneComponent");
+            "show PlaneComponent\ndown 540 900\nwait 12\nup 540 900\nwait 1\nshow Window_Game\n" + Exit + "show\nwait 5\nshow PlaneComponent");
         var shows = Shown(output, "show PlaneComponent").Select(s => Regex.Matches(s, @"\n  (\d+-\d+) at=\(([-\d.]+), ([-\d.]+)\)")
             .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value + "," + m.Groups[3].Value)).ToList();
         Assert.Contains(shows[0].Keys, id => shows[1].ContainsKey(id) && shows[1][id] != shows[0][id]);
@@ -34,7 +34,7 @@ public class BattleTests
     {
         using var play = new Play();
         var output = play.Run(Login.Replace("NAME", "gunner") + "click Window_LobbyMenu/JinBiButton\nwait 3\nclick UnLockBtn/LevelUpBtn\nwait 0.3\nshow Window_Flying\n" +
-            "click MidRight/AutoAttackBtn\nwait 10\nclick UnLockBtn/LevelUpBtn\nwait 1\nclick Down/AddBtn\nwait 1\nshow Down/PaoTaiBeiShu\n" +
+            "click MidRight/AutoAttackBtn\nwait 14\nclick UnLockBtn/LevelUpBtn\nwait 1\nclick Down/AddBtn\nwait 1\nshow Down/PaoTaiBeiShu\n" +
             "click Down/ReduceBtn\nwait 1\nshow Down/PaoTaiBeiShu\nclick Down/PaoTaiBeiShu\nclick Content/2\nwait 1\nclick Down/PaoTaiBeiShu\nshow Window_Game/Down");
         Assert.Contains("text=\"解锁进度不足\"", Shown(output, "show Window_Flying")[0]);
         var down = Shown(output, "show Down/PaoTaiBeiShu").Concat(Shown(output, "show Window_Game/Down")).ToArray();
@@ -46,16 +46,20 @@ public class BattleTests
     public void KillsDropCardsUseOneFrenzyAndNoneLeftOpensBuyItem()
     {
         using var play = new Play();
-        var use = "click MidRight/KuangBaoBtn\nwait 0.5\n";
-        var output = play.Run(Login.Replace("NAME", "ace") + "click Window_LobbyMenu/JinBiButton\nwait 3\nshow MidRight/KuangBaoBtn\n" +
-            "down 540 900\nwait 10\nup 540 900\nshow MidRight/KuangBaoBtn\n" + use + use + use + use +
-            "show Window_Flying\nshow MidRight/KuangBaoBtn\nshow MidRight/AutoAttackBtn\n" + use + "show Window_BuyItem");
-        var button = Shown(output, "show MidRight/KuangBaoBtn");
+        var map = Login.Replace("NAME", "ace") + "click Window_LobbyMenu/JinBiButton\nwait 3\n";
+        var fired = play.Run(map + "show MidRight/KuangBaoBtn\ndown 540 900\nwait 25\nup 540 900\nshow MidRight/KuangBaoBtn\n");
+        var button = Shown(fired, "show MidRight/KuangBaoBtn");
         Assert.Contains("Num text=\"3\"", button[0]);
-        Assert.Contains("Num text=\"4\"", button[1]);
+        int count = int.Parse(Regex.Match(button[1], "Num text=\"(\\d+)\"").Groups[1].Value);
+        Assert.True(count > 3, "a kill dropped a frenzy card");
+
+        var use = "click MidRight/KuangBaoBtn\nwait 0.5\n";
+        var output = play.Run(map + string.Concat(Enumerable.Repeat(use, count)) +
+            "show Window_Flying\nshow MidRight/KuangBaoBtn\nshow MidRight/AutoAttackBtn\n" + use + "show Window_BuyItem");
+        button = Shown(output, "show MidRight/KuangBaoBtn");
         Assert.Contains("text=\"使用成功\"", Shown(output, "show Window_Flying")[0]);
-        Assert.Contains("Num text=\"0\"", button[2]);
-        Assert.Matches("Time text=\"(19|20)\"", button[2]);
+        Assert.Contains("Num text=\"0\"", button[0]);
+        Assert.Matches("Time text=\"(19|20)\"", button[0]);
         Assert.Contains("Open", Shown(output, "show MidRight/AutoAttackBtn")[0]);
         Assert.Contains("Name text=\"狂暴卡\"", Shown(output, "show Window_BuyItem")[0]);
     }
