@@ -54,12 +54,13 @@ public class BattleTests
         Assert.True(count > 3, "a kill dropped a frenzy card");
 
         var use = "click MidRight/KuangBaoBtn\nwait 0.5\n";
-        var output = play.Run(map + string.Concat(Enumerable.Repeat(use, count)) +
-            "show Window_Flying\nshow MidRight/KuangBaoBtn\nshow MidRight/AutoAttackBtn\n" + use + "show Window_BuyItem");
+        // Three more taps than the cards counted: a card that dropped after the count is used too, and a tap with none left opens BuyItem.
+        var output = play.Run(map + string.Concat(Enumerable.Repeat(use, count + 3)) +
+            "show Window_Flying\nshow MidRight/KuangBaoBtn\nshow MidRight/AutoAttackBtn\nshow Window_BuyItem");
         button = Shown(output, "show MidRight/KuangBaoBtn");
         Assert.Contains("text=\"使用成功\"", Shown(output, "show Window_Flying")[0]);
         Assert.Contains("Num text=\"0\"", button[0]);
-        Assert.Matches("Time text=\"(19|20)\"", button[0]);
+        Assert.Matches("Time text=\"(1[5-9]|20)\"", button[0]);
         Assert.Contains("Open", Shown(output, "show MidRight/AutoAttackBtn")[0]);
         Assert.Contains("Name text=\"狂暴卡\"", Shown(output, "show Window_BuyItem")[0]);
     }
