@@ -20,6 +20,7 @@ public class WelfareTests
         Assert.Contains("text=\"成功兑换1000金币\"", s[2]);
         Assert.Contains("RedDiamondButton\n          num text=\"0\"", s[2].Replace("\r", ""));
         Assert.Contains("num text=\"10.10万\"", s[2]);
+        Assert.Contains("TextLimit text=\"当日可领取2次\"", s[2]);
         Assert.Contains("text=\"红钻不足\"", s[3]);
         Assert.Contains("ItemText text=\"新手0.3元红包\"", s[4]);
         Assert.Contains("text=\"根据国家法律法规，请先进行实名认证\"", s[4]);

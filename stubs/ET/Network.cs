@@ -93,10 +93,17 @@ namespace ETModel
         {
             var opcode = BinaryPrimitives.ReadUInt16LittleEndian(body);
             var type = OpcodeTypes.GetType(opcode) ?? throw new InvalidDataException("unknown opcode " + opcode);
-            var message = (Google.Protobuf.IMessage)Activator.CreateInstance(type);
+            // An actor message is merged into the one instance kept for its type (its MergeFrom clears it first and
+            // hands its old items back to the pool, which hands them out again), so what a window keeps of the last
+            // one is brought up to date; replies to calls are new each time.
+            Google.Protobuf.IMessage message;
+            if (!typeof(ETHotfix.IActorMessage).IsAssignableFrom(type)) message = (Google.Protobuf.IMessage)Activator.CreateInstance(type);
+            else if (!actorMessages.TryGetValue(type, out message)) actorMessages[type] = message = (Google.Protobuf.IMessage)Activator.CreateInstance(type);
             message.MergeFrom(new Google.Protobuf.CodedInputStream(body, 2, body.Length - 2));
             return message;
         }
+
+        static readonly Dictionary<Type, Google.Protobuf.IMessage> actorMessages = new Dictionary<Type, Google.Protobuf.IMessage>();
     }
 
     public abstract class NetworkComponent : Component
