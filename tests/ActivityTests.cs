@@ -5,14 +5,13 @@ using Xunit;
 
 public class ActivityTests
 {
-    const string Login = "wait 1\ntype Window_Login/userName ann\nclick Window_Login/btnLogin\nwait 4\n";
     const string Row = "Window_NewUserActivity/ScrollView/Viewport/Content/ItemPrefab/";
 
     [Fact]
     public void NewUserActivityListsClaimsRefusesCashAndGoes()
     {
         using var play = new Play();
-        var output = play.Run(Login + "click QianYuanHongBaoBtn\nwait 2\nclick " + Row + "BtnGet\nwait 1\nshow\n" +
+        var output = play.Run(Play.Login("ann") + "click QianYuanHongBaoBtn\nwait 2\nclick " + Row + "BtnGet\nwait 1\nshow\n" +
             "click GoCashButton\nclick CashPanel/CashButton\nwait 1\nshow\nclick " + Row + "BtnGotoFinish#7\nwait 1\nshow");
         Assert.Contains("ExpiredTime text=\"活动倒计时：6天23时", output);
         Assert.Contains("Description text=\"等级达到Lv1 \\n( 0 / 1 )\"", output);
@@ -26,7 +25,7 @@ public class ActivityTests
     public void RedPacketShowsShotsAndRefusesWithoutThem()
     {
         using var play = new Play();
-        var output = play.Run(Login + "click HongBaoButton\nwait 4\nclick RedPocketProgressBar\nwait 1\nclick RedPacketList/2\nwait 1\nclick 10Toggle\nwait 1\nshow");
+        var output = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\nclick RedPocketProgressBar\nwait 1\nclick RedPacketList/2\nwait 1\nclick 10Toggle\nwait 1\nshow");
         Assert.Contains("FireCount text=\"0炮\"", output);
         Assert.Contains("text=\"满200炮才可以开启\"", output);
         Assert.Contains("text=\"该功能VIP3才可以开启哦~\"", output);
@@ -37,13 +36,13 @@ public class ActivityTests
     public void MineFieldBuysKeepsIdsAndSells()
     {
         using var play = new Play();
-        var bought = play.Run(Login + "click KuangBtn\nwait 1\nclick Window_Kuang/BtnGet\nclick Window_Kuang/BtnGet\nwait 1\nshow");
+        var bought = play.Run(Play.Login("ann") + "click KuangBtn\nwait 1\nclick Window_Kuang/BtnGet\nclick Window_Kuang/BtnGet\nwait 1\nshow");
         Assert.Contains("CountDown text=\"可领取！\"", bought);
         Assert.Contains("num text=\"8.00万\"", bought);
         var ids = Regex.Matches(bought, "编号:\\d{4}").Select(m => m.Value).ToList();
         Assert.Equal(2, ids.Count);
 
-        var sold = play.Run(Login + "click KuangBtn\nwait 1\nshow\nclick Window_Kuang/BtnSell\nwait 1\nshow");
+        var sold = play.Run(Play.Login("ann") + "click KuangBtn\nwait 1\nshow\nclick Window_Kuang/BtnSell\nwait 1\nshow");
         Assert.All(ids, id => Assert.Contains(id, sold));
         var gold = long.Parse(Regex.Match(sold, "总价值：(\\d+)").Groups[1].Value);
         Assert.Contains("num text=\"" + ((80000 + gold) / 10000f).ToString("#0.00") + "万\"", sold);

@@ -6,26 +6,22 @@ using Xunit;
 
 public class BattleTests
 {
-    const string Login = "wait 1\ntype Window_Login/userName NAME\nclick Window_Login/btnLogin\nwait 4\n";
     const string Exit = "click MenuBtn\nclick Menu/Exit\nclick ExitInfo/ExitBtn\nwait 4\n";
-
-    /// <summary>What the host printed after each run of this command, up to the next command.</summary>
-    static string[] Shown(string output, string command) => output.Split("> " + command + "\n").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
 
     [Fact]
     public void GoldMapPlanesFlyFingerFiresKillsPayAndExitReturnsToLobby()
     {
         using var play = new Play();
-        var output = play.Run(Login.Replace("NAME", "pilot") + "click Window_LobbyMenu/JinBiButton\nwait 3\nshow PlaneComponent\nwait 1\n" +
+        var output = play.Run(Play.Login("pilot") + "click Window_LobbyMenu/JinBiButton\nwait 3\nshow PlaneComponent\nwait 1\n" +
             "show PlaneComponent\ndown 540 900\nwait 12\nup 540 900\nwait 1\nshow Window_Game\n" + Exit + "show\nwait 5\nshow PlaneComponent");
-        var shows = Shown(output, "show PlaneComponent").Select(s => Regex.Matches(s, @"\n  (\d+-\d+) at=\(([-\d.]+), ([-\d.]+)\)")
+        var shows = Play.Shown(output, "show PlaneComponent").Select(s => Regex.Matches(s, @"\n  (\d+-\d+) at=\(([-\d.]+), ([-\d.]+)\)")
             .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value + "," + m.Groups[3].Value)).ToList();
         Assert.Contains(shows[0].Keys, id => shows[1].ContainsKey(id) && shows[1][id] != shows[0][id]);
-        var hud = Shown(output, "show Window_Game")[0];
+        var hud = Play.Shown(output, "show Window_Game")[0];
         Assert.Matches("击落敌机</color>金币\\+\\d+", hud);
         var gold = Regex.Match(hud, "Num text=\"([\\d.]+)万\"").Groups[1].Value;
         Assert.True(double.Parse(gold, CultureInfo.InvariantCulture) > 10, "gold " + gold);
-        Assert.Contains("Window_Lobby", Shown(output, "show")[0]);
+        Assert.Contains("Window_Lobby", Play.Shown(output, "show")[0]);
         Assert.Empty(shows[2]);
     }
 
@@ -33,11 +29,11 @@ public class BattleTests
     public void CannonUnlocksByProgressThenChangesUpDownAndFromTheList()
     {
         using var play = new Play();
-        var output = play.Run(Login.Replace("NAME", "gunner") + "click Window_LobbyMenu/JinBiButton\nwait 3\nclick UnLockBtn/LevelUpBtn\nwait 0.3\nshow Window_Flying\n" +
+        var output = play.Run(Play.Login("gunner") + "click Window_LobbyMenu/JinBiButton\nwait 3\nclick UnLockBtn/LevelUpBtn\nwait 0.3\nshow Window_Flying\n" +
             "click MidRight/AutoAttackBtn\nwait 14\nclick UnLockBtn/LevelUpBtn\nwait 1\nclick Down/AddBtn\nwait 1\nshow Down/PaoTaiBeiShu\n" +
             "click Down/ReduceBtn\nwait 1\nshow Down/PaoTaiBeiShu\nclick Down/PaoTaiBeiShu\nclick Content/2\nwait 1\nclick Down/PaoTaiBeiShu\nshow Window_Game/Down");
-        Assert.Contains("text=\"解锁进度不足\"", Shown(output, "show Window_Flying")[0]);
-        var down = Shown(output, "show Down/PaoTaiBeiShu").Concat(Shown(output, "show Window_Game/Down")).ToArray();
+        Assert.Contains("text=\"解锁进度不足\"", Play.Shown(output, "show Window_Flying")[0]);
+        var down = Play.Shown(output, "show Down/PaoTaiBeiShu").Concat(Play.Shown(output, "show Window_Game/Down")).ToArray();
         Assert.Equal(new[] { "100", "10", "100" }, down.Select(s => Regex.Match(s, "PaoTaiBeiShu text=\"(\\d+)\"").Groups[1].Value));
         Assert.Contains("Text text=\"100(当前)\"", down[2]);
     }
@@ -46,9 +42,9 @@ public class BattleTests
     public void KillsDropCardsUseOneFrenzyAndNoneLeftOpensBuyItem()
     {
         using var play = new Play();
-        var map = Login.Replace("NAME", "ace") + "click Window_LobbyMenu/JinBiButton\nwait 3\n";
+        var map = Play.Login("ace") + "click Window_LobbyMenu/JinBiButton\nwait 3\n";
         var fired = play.Run(map + "show MidRight/KuangBaoBtn\ndown 540 900\nwait 25\nup 540 900\nshow MidRight/KuangBaoBtn\n");
-        var button = Shown(fired, "show MidRight/KuangBaoBtn");
+        var button = Play.Shown(fired, "show MidRight/KuangBaoBtn");
         Assert.Contains("Num text=\"3\"", button[0]);
         int count = int.Parse(Regex.Match(button[1], "Num text=\"(\\d+)\"").Groups[1].Value);
         Assert.True(count > 3, "a kill dropped a frenzy card");
@@ -57,11 +53,11 @@ public class BattleTests
         // Three more taps than the cards counted: a card that dropped after the count is used too, and a tap with none left opens BuyItem.
         var output = play.Run(map + string.Concat(Enumerable.Repeat(use, count + 3)) +
             "show Window_Flying\nshow MidRight/KuangBaoBtn\nshow MidRight/AutoAttackBtn\nshow Window_BuyItem");
-        button = Shown(output, "show MidRight/KuangBaoBtn");
-        Assert.Contains("text=\"使用成功\"", Shown(output, "show Window_Flying")[0]);
+        button = Play.Shown(output, "show MidRight/KuangBaoBtn");
+        Assert.Contains("text=\"使用成功\"", Play.Shown(output, "show Window_Flying")[0]);
         Assert.Contains("Num text=\"0\"", button[0]);
         Assert.Matches("Time text=\"(1[5-9]|20)\"", button[0]);
-        Assert.Contains("Open", Shown(output, "show MidRight/AutoAttackBtn")[0]);
-        Assert.Contains("Name text=\"狂暴卡\"", Shown(output, "show Window_BuyItem")[0]);
+        Assert.Contains("Open", Play.Shown(output, "show MidRight/AutoAttackBtn")[0]);
+        Assert.Contains("Name text=\"狂暴卡\"", Play.Shown(output, "show Window_BuyItem")[0]);
     }
 }

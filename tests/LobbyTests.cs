@@ -3,7 +3,6 @@ using Xunit;
 
 public class LobbyTests
 {
-    const string Login = "wait 1\ntype Window_Login/userName NAME\nclick Window_Login/btnLogin\nwait 4\n";
 
     static string[] Shows(string output) => output.Split("> show");
 
@@ -11,7 +10,7 @@ public class LobbyTests
     public void LobbyShowsUserDataBurstMarqueeAndOpensItsWindows()
     {
         using var play = new Play();
-        var output = play.Run(Login.Replace("NAME", "lobby") + "show\nclick Window_Lobby/TopHead/DescriptionButton\n" +
+        var output = play.Run(Play.Login("lobby") + "show\nclick Window_Lobby/TopHead/DescriptionButton\n" +
             "click Window_LobbyMenu/KeFuBtn\nwait 1\nshow\nwait 10\nshow");
         var shows = Shows(output);
         var lobby = shows[1];
@@ -32,7 +31,7 @@ public class LobbyTests
     {
         using var play = new Play();
         const string s = "Window_Setting/";
-        var output = play.Run(Login.Replace("NAME", "settings") + "click Window_Lobby/TopHead/SetButton\nwait 1\nshow\n" +
+        var output = play.Run(Play.Login("settings") + "click Window_Lobby/TopHead/SetButton\nwait 1\nshow\n" +
             $"click {s}BtnOnKeyGet/BtnSetting\nclick {s}Content/Setting/BtnMusic/BtnOn\nclick {s}Content/Setting/BtnShake/BtnOn\nwait 1\nshow\n" +
             $"click {s}Content/Setting/Button\nwait 2\nshow");
         var shows = Shows(output);
@@ -50,7 +49,7 @@ public class LobbyTests
     public void RealNameRefusesEmptyFieldsThenMarksUserRealNamed()
     {
         using var play = new Play();
-        var output = play.Run(Login.Replace("NAME", "realname") + "click Window_Lobby/TopHead/SetButton\nclick Window_Setting/BtnOnKeyGet/BtnSetting\n" +
+        var output = play.Run(Play.Login("realname") + "click Window_Lobby/TopHead/SetButton\nclick Window_Setting/BtnOnKeyGet/BtnSetting\n" +
             "click Window_Setting/ShiMing\ntype Window_RealName/nameInput 张三\nclick Window_RealName/submitBtn\nwait 1\nshow\n" +
             "type Window_RealName/nameInput 张三\ntype Window_RealName/numberInput 110101199001011234\nclick Window_RealName/submitBtn\nwait 1\nshow");
         var shows = Shows(output);

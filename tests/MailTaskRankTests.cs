@@ -3,13 +3,12 @@ using Xunit;
 
 public class MailTaskRankTests
 {
-    const string Login = "wait 1\ntype Window_Login/userName {0}\nclick Window_Login/btnLogin\nwait 4\n";
 
     [Fact]
     public void MailListClaimOneClaimAllAndDeleteAll()
     {
         using var play = new Play();
-        var output = play.Run(string.Format(Login, "mia") + "click Window_LobbyMenu/MailButton\nwait 1\nshow\n" +
+        var output = play.Run(Play.Login("mia") + "click Window_LobbyMenu/MailButton\nwait 1\nshow\n" +
             "click Window_Email/ScrollView/Viewport/Content/ItemPrefab\nclick Window_Email/MailDetails/BtnClose\nwait 1\nshow\nclick Window_Get/BtnClose\n" +
             "click Window_Email/BtnOnKeyGet\nwait 1\nshow\nclick Window_Get/BtnClose\nclick Window_Email/BtnOnKeyRemove\nwait 1\nshow");
         var shows = output.Split("> show");
@@ -26,7 +25,7 @@ public class MailTaskRankTests
     public void TasksClaimOneClaimAllBoxesAndGo()
     {
         using var play = new Play();
-        var output = play.Run(string.Format(Login, "tia") + "click Window_LobbyMenu/TaskButton\nwait 1\n" +
+        var output = play.Run(Play.Login("tia") + "click Window_LobbyMenu/TaskButton\nwait 1\n" +
             "click Window_Task/ScrollView/Viewport/Content/ItemPrefab/BtnGet\nwait 1\nshow\nclick Window_Get/BtnClose\nclick Window_Task/BtnOnKeyGet\nwait 1\nclick Window_Get/BtnClose\n" +
             "click Up/Day/Boxs/3/LockedBox\nclick Up/Day/Boxs/2/LockedBox\nclick Up/Week/Reward/1/BtnBaoxiang\nwait 1\nshow\n" +
             "click Window_Get/BtnClose\nclick Window_Task/ScrollView/Viewport/Content/ItemPrefab/BtnGotoFinish#3\nwait 1\nshow");
@@ -46,8 +45,8 @@ public class MailTaskRankTests
     public void RankListsBossPagesAndNoThrowAfterAMap()
     {
         using var play = new Play();
-        play.Run(string.Format(Login, "ria") + "click Window_LobbyMenu/MailButton\nwait 1\nclick Window_Email/BtnOnKeyGet\nwait 1");
-        var output = play.Run(string.Format(Login, "rob") + "click Window_LobbyMenu/HongBaoButton\nwait 4\nclick UpLeft/MenuBtn\nclick Menu/Exit\n" +
+        play.Run(Play.Login("ria") + "click Window_LobbyMenu/MailButton\nwait 1\nclick Window_Email/BtnOnKeyGet\nwait 1");
+        var output = play.Run(Play.Login("rob") + "click Window_LobbyMenu/HongBaoButton\nwait 4\nclick UpLeft/MenuBtn\nclick Menu/Exit\n" +
             "click ExitInfo/ExitBtn\nwait 5\nclick Window_Lobby/Activity/Ranking/Ranking\nwait 1\nshow\nclick BtnOnKeyGet/RedDiamondRank\nwait 1\nshow\n" +
             "click BtnOnKeyGet/WorldBossBtn\nclick RankBoss/List/Next\nclick RankBoss/List/Next\nclick RankBoss/List/Pre\nwait 1\nshow");
         Assert.DoesNotContain("ArgumentOutOfRangeException", output);

@@ -3,6 +3,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -29,6 +30,12 @@ public sealed class Play : IDisposable
         var first = server.StandardOutput.ReadLine();
         if (first == null || !first.StartsWith("game server on")) throw new InvalidOperationException("server: " + first + server.StandardError.ReadToEnd());
     }
+
+    /// <summary>Commands that log in with this account name and wait for the Lobby.</summary>
+    public static string Login(string name) => "wait 1\ntype Window_Login/userName " + name + "\nclick Window_Login/btnLogin\nwait 4\n";
+
+    /// <summary>What each run of this command printed, up to the next command.</summary>
+    public static string[] Shown(string output, string command) => output.Split("> " + command + "\n").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
 
     /// <summary>Runs the host with these commands (one per line) and returns everything it printed.</summary>
     public string Run(string commands)

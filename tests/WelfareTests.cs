@@ -3,7 +3,6 @@ using Xunit;
 
 public class WelfareTests
 {
-    const string Login = "wait 1\ntype Window_Login/userName NAME\nclick Window_Login/btnLogin\nwait 4\n";
 
     static string[] Shows(string output) => output.Split("> show");
 
@@ -11,7 +10,7 @@ public class WelfareTests
     public void ExchangeRedDiamondsForGoldAfterConfirmAndRedPacketsNeedRealName()
     {
         using var play = new Play();
-        var s = Shows(play.Run(Login.Replace("NAME", "ex") +
+        var s = Shows(play.Run(Play.Login("ex") +
             "click Window_LobbyMenu/ExchangeButton\nwait 1\nclick Item1/PayButton\nwait 0.5\nshow\nclick Popout/ON/ONButton\nwait 1\nshow\n" +
             "click Item1/PayButton\nclick Popout/ON/ONButton\nwait 1\nshow\n" +
             "click Meun/GoldBtn/BtnName\nwait 0.5\nclick ScrollView_Item/Viewport/Content/ItemPrefab/Item1/PayButton\nwait 0.5\nshow"));
@@ -31,7 +30,7 @@ public class WelfareTests
     public void WelfareSignInPaysTheDayOnceAndTabsShowTheirOffers()
     {
         using var play = new Play();
-        var s = Shows(play.Run(Login.Replace("NAME", "fl") +
+        var s = Shows(play.Run(Play.Login("fl") +
             "click Activity/FuLi/FuLiBtn\nwait 1\nclick DayList/2\nwait 0.5\nclick DayList/1\nwait 1\nshow\nclick DayList/1\nwait 0.5\n" +
             "click Btn/Viewport/Content/Online\nwait 1\nclick Online/Top/1/Get\nwait 0.5\nshow\n" +
             "click Btn/Viewport/Content/Cat\nwait 1\nshow\nclick Btn/Viewport/Content/Card\nwait 1\nclick Card/Week/Buy\nwait 0.5\nshow"));
@@ -52,7 +51,7 @@ public class WelfareTests
     public void FirstChargeShowsFourTiersAndTheLoginRewardProgress()
     {
         using var play = new Play();
-        var s = Shows(play.Run(Login.Replace("NAME", "fc") +
+        var s = Shows(play.Run(Play.Login("fc") +
             "click Activity/ChaoZhiShouChong/ChaoZhiShouChongBtn\nwait 1\nshow\nclick TypeChange/2\nwait 0.5\nshow"));
         foreach (var price in new[] { "6元", "30元", "98元", "198元" }) Assert.Contains("Label text=\"" + price + "\"", s[1]);
         Assert.Contains("Text text=\"1 / 12\"", s[2]);
@@ -64,7 +63,7 @@ public class WelfareTests
     public void VipUnlockOpensTheShop()
     {
         using var play = new Play();
-        var s = Shows(play.Run(Login.Replace("NAME", "vip") + "click PlayerState/Vip/vip\nwait 1\nclick Window_Vip/UnLockBtn\nwait 1\nshow"));
+        var s = Shows(play.Run(Play.Login("vip") + "click PlayerState/Vip/vip\nwait 1\nclick Window_Vip/UnLockBtn\nwait 1\nshow"));
         Assert.Contains("Window_Vip", s[1]);
         Assert.Contains("Window_Shop", s[1]);
     }
