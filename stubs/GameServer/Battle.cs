@@ -11,13 +11,12 @@ namespace GameServer
     public class CannonState
     {
         public static readonly long[] Levels = { 10, 100, 500, 1000, 5000, 10000 };
-        static readonly Dictionary<UserState, CannonState> all = new Dictionary<UserState, CannonState>();
         UserState user;
         public HashSet<int> Unlocked => user.UnlockedCannons;
         public int Equipped { get { return user.EquippedCannon; } set { user.EquippedCannon = value; } }
-        public long Progress;
+        public long Progress { get { return user.CannonProgress; } set { user.CannonProgress = value; } }
 
-        public static CannonState Of(UserState u) => all.TryGetValue(u, out var s) ? s : all[u] = new CannonState { user = u };
+        public static CannonState Of(UserState u) => new CannonState { user = u };
         public long Level => Levels[Equipped - 1];
         public int Next => Unlocked.Max() + 1;
     }

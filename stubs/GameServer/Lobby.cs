@@ -9,13 +9,14 @@ namespace GameServer
     {
         public HashSet<int> UnlockedCannons = new HashSet<int> { 1 };
         public int EquippedCannon = 1;
+        /// <summary>Gold paid on hits since the last unlock: the unlock progress.</summary>
+        public long CannonProgress;
         public bool GotStarterCards;
     }
 
     public static partial class Rules
     {
         const int RealNameInvalid = 300101;
-        static long[] CannonLevels => CannonState.Levels;
 
         static void Ready(Conn c, Actor_GamerReady_MeldaVex m) =>
             c.Later(1500, () =>
@@ -70,11 +71,11 @@ namespace GameServer
         public static Actor_GetCannonMultipleInfo CannonInfo(UserState u)
         {
             var r = new Actor_GetCannonMultipleInfo();
-            for (int id = 1; id <= CannonLevels.Length; id++)
+            for (int id = 1; id <= CannonState.Levels.Length; id++)
                 r.CannonMultiples.Add(new CannonMultipleInfo
                 {
-                    CannonMultipleId = id, Level = CannonLevels[id - 1], Name = CannonLevels[id - 1] + "倍", PrefabPath = CannonLevels[id - 1].ToString(),
-                    Quality = id, UnLockRedDiamond = (int) CannonLevels[id - 1] * 2, IsUnLock = u.UnlockedCannons.Contains(id), IsEquip = u.EquippedCannon == id,
+                    CannonMultipleId = id, Level = CannonState.Levels[id - 1], Name = CannonState.Levels[id - 1] + "倍", PrefabPath = CannonState.Levels[id - 1].ToString(),
+                    Quality = id, UnLockRedDiamond = (int) CannonState.Levels[id - 1] * 2, IsUnLock = u.UnlockedCannons.Contains(id), IsEquip = u.EquippedCannon == id,
                 });
             return r;
         }
