@@ -12,24 +12,31 @@ public class ActivityTests
     {
         using var play = new Play();
         var output = play.Run(Play.Login("ann") + "click QianYuanHongBaoBtn\nwait 2\nclick " + Row + "BtnGet\nwait 1\nshow\n" +
-            "click GoCashButton\nclick CashPanel/CashButton\nwait 1\nshow\nclick " + Row + "BtnGotoFinish#7\nwait 1\nshow");
+            "click GoCashButton\nclick CashPanel/CashButton\nwait 1\nshow\nclick CashPanel/CashButton\nwait 1\nshow\nclick " + Row + "BtnGotoFinish#7\nwait 1\nshow");
         Assert.Contains("ExpiredTime text=\"活动倒计时：6天23时", output);
         Assert.Contains("Description text=\"等级达到Lv1 \\n( 0 / 1 )\"", output);
-        Assert.Contains("text=\"领取成功，获得1元红包\"", output);
-        Assert.Contains("Text text=\"1元\"", output);
+        Assert.Contains("text=\"领取成功，获得1000元红包\"", output);
+        Assert.Contains("Text text=\"1000元\"", output);
+        Assert.Contains("text=\"提现1000元已提交，请等待审核\"", output);
         Assert.Contains("text=\"红包余额不足1000元\"", output);
         Assert.Contains("    Window_Task", output);
     }
 
     [Fact]
-    public void RedPacketShowsShotsAndRefusesWithoutThem()
+    public void RedPacketCountsShotsRefusesUnderTheirNumberAndHitsOpenABox()
     {
         using var play = new Play();
-        var output = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\nclick RedPocketProgressBar\nwait 1\nclick RedPacketList/2\nwait 1\nclick 10Toggle\nwait 1\nshow");
-        Assert.Contains("FireCount text=\"0炮\"", output);
+        var output = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\ndown 540 900\nwait 15\nup 540 900\nwait 1\nshow MidLeft/RedPocketProgressBar\n" +
+            "click RedPocketProgressBar\nwait 1\nclick RedPacketList/2\nwait 1\nclick 10Toggle\nwait 1\nshow\n" +
+            "click UpLeft/MenuBtn\nclick Menu/Exit\nclick ExitInfo/ExitBtn\nwait 4\nopen Win_RedPocket\nwait 1\nshow Btn1\nclick Btn1/BtnUnlock\nwait 1\nshow");
+        int left = int.Parse(Regex.Match(output, "还差(\\d+)炮").Groups[1].Value), shots = int.Parse(Regex.Match(output, "FireCount text=\"(\\d+)炮\"").Groups[1].Value);
+        Assert.True(shots >= 10, "shots " + shots);
+        Assert.Equal(200, left + shots);
         Assert.Contains("text=\"满200炮才可以开启\"", output);
         Assert.Contains("text=\"该功能VIP3才可以开启哦~\"", output);
-        Assert.DoesNotContain("Window_Get", output);
+        Assert.Contains("State text=\"可开启\"", Play.Shown(output, "show Btn1")[0]);
+        var redDiamonds = Regex.Matches(output, "RedDiamondButton \\[button\\]\\s+num text=\"(\\d+)\"").Last().Groups[1].Value;
+        Assert.True(int.Parse(redDiamonds) >= 100 + 1000, "red diamonds " + redDiamonds);
     }
 
     [Fact]

@@ -29,13 +29,34 @@ public class BattleTests
     public void CannonUnlocksByProgressThenChangesUpDownAndFromTheList()
     {
         using var play = new Play();
-        var output = play.Run(Play.Login("gunner") + "click Window_LobbyMenu/JinBiButton\nwait 3\nclick UnLockBtn/LevelUpBtn\nwait 0.3\nshow Window_Flying\n" +
+        var output = play.Run(Play.Login("gunner") + "click Window_LobbyMenu/JinBiButton\nwait 3\nshow UnLockBtn\nclick UnLockBtn/LevelUpBtn\nwait 0.3\nshow Window_Flying\n" +
             "click MidRight/AutoAttackBtn\nwait 14\nclick UnLockBtn/LevelUpBtn\nwait 1\nclick Down/AddBtn\nwait 1\nshow Down/PaoTaiBeiShu\n" +
             "click Down/ReduceBtn\nwait 1\nshow Down/PaoTaiBeiShu\nclick Down/PaoTaiBeiShu\nclick Content/2\nwait 1\nclick Down/PaoTaiBeiShu\nshow Window_Game/Down");
+        Assert.Matches("CurrentLevel text=\"100\"[\\s\\S]*Value text=\"当前进度0%\"", Play.Shown(output, "show UnLockBtn")[0]);
         Assert.Contains("text=\"解锁进度不足\"", Play.Shown(output, "show Window_Flying")[0]);
         var down = Play.Shown(output, "show Down/PaoTaiBeiShu").Concat(Play.Shown(output, "show Window_Game/Down")).ToArray();
         Assert.Equal(new[] { "100", "10", "100" }, down.Select(s => Regex.Match(s, "PaoTaiBeiShu text=\"(\\d+)\"").Groups[1].Value));
         Assert.Contains("Text text=\"100(当前)\"", down[2]);
+    }
+
+    /// <summary>Waves come every 4 s from entry, every third a special one: the 5 s freeze covers the special wave at 12 s.</summary>
+    [Fact]
+    public void NoPlaneArrivesDuringAFreeze()
+    {
+        using var play = new Play();
+        var output = play.Run(Play.Login("ice") + "click Window_LobbyMenu/JinBiButton\nwait 8.5\nclick MidRight/BingDongBtn\nwait 0.2\nshow PlaneComponent\nwait 4.5\nshow PlaneComponent");
+        var shows = Play.Shown(output, "show PlaneComponent").Select(s => Regex.Matches(s, @"\n  (\d+-\d+) at=").Select(m => m.Groups[1].Value).ToList()).ToList();
+        Assert.NotEmpty(shows[0]);
+        Assert.Empty(shows[1].Except(shows[0]));
+    }
+
+    [Fact]
+    public void NoGoldEntersAMapToReliefGold()
+    {
+        using var play = new Play();
+        var buy = "click KuangBtn\nwait 1\nclick Window_Kuang/BtnGet\nwait 0.5\nclick Window_Kuang/BtnClose\nwait 0.5\n";
+        var output = play.Run(Play.Login("poor") + string.Concat(Enumerable.Repeat(buy, 10)) + "click Window_LobbyMenu/JinBiButton\nwait 3\nshow Window_ReliefGold");
+        Assert.Contains("Gold text=\"金币 X 3000\"", Play.Shown(output, "show Window_ReliefGold")[0]);
     }
 
     [Fact]

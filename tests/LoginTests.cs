@@ -1,4 +1,5 @@
 // Jobs 1-3: the start, account login, WeChat login, through the host's commands and the server stand-in.
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -44,5 +45,10 @@ public class LoginTests
         var second = play.Run("wait 1\nclick Window_Login/btnWechatLogin\nwait 4\nshow");
         Assert.DoesNotContain("java: wxLogin()", second);
         Assert.Contains("nickName text=\"" + name + "\"", second);
+
+        File.Delete(play.Prefs);
+        var third = play.Run("wait 1\nclick Window_Login/btnWechatLogin\nwait 4\nshow");
+        Assert.Contains("java: wxLogin()", third);
+        Assert.Contains("nickName text=\"" + name + "\"", third);
     }
 }

@@ -10,7 +10,8 @@ public class MailTaskRankTests
         using var play = new Play();
         var output = play.Run(Play.Login("mia") + "click Window_LobbyMenu/MailButton\nwait 1\nshow\n" +
             "click Window_Email/ScrollView/Viewport/Content/ItemPrefab\nclick Window_Email/MailDetails/BtnClose\nwait 1\nshow\nclick Window_Get/BtnClose\n" +
-            "click Window_Email/BtnOnKeyGet\nwait 1\nshow\nclick Window_Get/BtnClose\nclick Window_Email/BtnOnKeyRemove\nwait 1\nshow");
+            "click Window_Email/BtnOnKeyGet\nwait 1\nshow\nclick Window_Get/BtnClose\nclick Window_Email/BtnOnKeyRemove\nwait 1\nshow\n" +
+            "click Window_Email/BtnClose\nclick Window_LobbyMenu/JinBiButton\nwait 3\nshow MidRight/KuangBaoBtn");
         var shows = output.Split("> show");
         Assert.Contains("TextName text=\"[系统]欢迎来到游戏\"", shows[1]);
         Assert.Contains("Text text=\"查看\"", shows[1]);
@@ -19,6 +20,7 @@ public class MailTaskRankTests
         Assert.Contains("101 text=\"狂暴卡 x2\"", shows[3]);
         Assert.Matches("RedDiamondButton \\[button\\]\\s+num text=\"110\"", shows[3]);
         Assert.DoesNotContain("TextName", shows[4]);
+        Assert.Contains("Num text=\"5\"", shows[5]);
     }
 
     [Fact]

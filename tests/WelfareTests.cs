@@ -1,4 +1,6 @@
 // Jobs 10, 11, 12, 14: exchange, welfare, first charge and VIP, as a new user tries them through the host and the server stand-in.
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class WelfareTests
@@ -30,10 +32,12 @@ public class WelfareTests
     public void WelfareSignInPaysTheDayOnceAndTabsShowTheirOffers()
     {
         using var play = new Play();
-        var s = Shows(play.Run(Play.Login("fl") +
+        var output = play.Run(Play.Login("fl") +
             "click Activity/FuLi/FuLiBtn\nwait 1\nclick DayList/2\nwait 0.5\nclick DayList/1\nwait 1\nshow\nclick DayList/1\nwait 0.5\n" +
             "click Btn/Viewport/Content/Online\nwait 1\nclick Online/Top/1/Get\nwait 0.5\nshow\n" +
-            "click Btn/Viewport/Content/Cat\nwait 1\nshow\nclick Btn/Viewport/Content/Card\nwait 1\nclick Card/Week/Buy\nwait 0.5\nshow"));
+            "click Btn/Viewport/Content/Cat\nwait 1\nshow\nclick Btn/Viewport/Content/Card\nwait 1\nclick Card/Week/Buy\nwait 0.5\nshow\n" +
+            "click Window_Pay/Body/PayList/1\nclick Window_Pay/Footer/BuyBtn\nwait 1");
+        var s = Shows(output);
         Assert.Contains("text=\"今天请签到第1天\"", s[1]);
         Assert.Contains("1 text=\"金币 x2000\"", s[1]);
         Assert.Contains("num text=\"10.20万\"", s[1]);
@@ -45,6 +49,8 @@ public class WelfareTests
         Assert.Contains("Text text=\"现在18元\"", s[4]);
         Assert.Contains("ProductName text=\"周卡\"", s[4]);
         Assert.Contains("RMB text=\"18元\"", s[4]);
+        var url = Regex.Match(output, "OpenURL (http://\\S+)").Groups[1].Value;
+        Assert.Contains("周卡 18元", new HttpClient().GetStringAsync(url).Result);
     }
 
     [Fact]

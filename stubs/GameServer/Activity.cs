@@ -30,18 +30,19 @@ namespace GameServer
 
     public static partial class Rules
     {
-        /// <summary>The activity's rewards: levels reached by exp, login days, and goals this stand-in doesn't track.</summary>
+        /// <summary>The activity's rewards (元): levels reached by exp, login days, and goals this stand-in doesn't track; the first
+        /// login day alone reaches the smallest cash-out (1000).</summary>
         public static NewUserActivityData[] ActivityConfig => new[]
         {
-            new NewUserActivityData { NewUserActivityConfigId = 1, Level = 1, Exp = 1000, RedPacket = 1 },
-            new NewUserActivityData { NewUserActivityConfigId = 2, Level = 2, Exp = 5000, RedPacket = 2 },
-            new NewUserActivityData { NewUserActivityConfigId = 3, Level = 3, Exp = 20000, RedPacket = 5 },
-            new NewUserActivityData { NewUserActivityConfigId = 66, LoginDay = 1, RedPacket = 1 },
-            new NewUserActivityData { NewUserActivityConfigId = 67, LoginDay = 3, RedPacket = 3 },
-            new NewUserActivityData { NewUserActivityConfigId = 68, LoginDay = 7, RedPacket = 10 },
-            new NewUserActivityData { NewUserActivityConfigId = 80, KillBossCount = 1, RedPacket = 5 },
-            new NewUserActivityData { NewUserActivityConfigId = 81, TotalTaskFinishCount = 3, RedPacket = 5 },
-            new NewUserActivityData { NewUserActivityConfigId = 82, ClearDayGiftCount = 3, RedPacket = 5 },
+            new NewUserActivityData { NewUserActivityConfigId = 1, Level = 1, Exp = 1000, RedPacket = 500 },
+            new NewUserActivityData { NewUserActivityConfigId = 2, Level = 2, Exp = 5000, RedPacket = 1000 },
+            new NewUserActivityData { NewUserActivityConfigId = 3, Level = 3, Exp = 20000, RedPacket = 2000 },
+            new NewUserActivityData { NewUserActivityConfigId = 66, LoginDay = 1, RedPacket = 1000 },
+            new NewUserActivityData { NewUserActivityConfigId = 67, LoginDay = 3, RedPacket = 1000 },
+            new NewUserActivityData { NewUserActivityConfigId = 68, LoginDay = 7, RedPacket = 2000 },
+            new NewUserActivityData { NewUserActivityConfigId = 80, KillBossCount = 1, RedPacket = 500 },
+            new NewUserActivityData { NewUserActivityConfigId = 81, TotalTaskFinishCount = 3, RedPacket = 500 },
+            new NewUserActivityData { NewUserActivityConfigId = 82, ClearDayGiftCount = 3, RedPacket = 500 },
         };
 
         static string ActivityDate(DateTime t) => t.ToString("yyyy-MM-dd HH:mm:ss");

@@ -49,6 +49,8 @@ namespace GameServer
             u.BattlePlanes.Clear();
             int run = ++u.BattleRun;
             Wave(c, run);
+            UnlockPercent(c, CannonState.Of(u));
+            Relief(c);
         }
 
         static void ExitMap(Conn c, Actor_ExitMapRefresh m)
@@ -66,7 +68,7 @@ namespace GameServer
             var now = DateTime.Now;
             foreach (var gone in u.BattlePlanes.Where(p => p.Value.Until < now).Select(p => p.Key).ToList()) u.BattlePlanes.Remove(gone);
             var group = new Actor_NewPlaneGroup { ServerTime = now.Ticks };
-            bool special = SpecialWave(u, group, now);
+            bool special = now < u.BattleFrozenUntil || SpecialWave(u, group, now);
             for (int i = 0; i < 3 && now >= u.BattleFrozenUntil && !special; i++)
             {
                 int level = PlaneLevels[World.Random.Next(PlaneLevels.Length)];
@@ -104,6 +106,8 @@ namespace GameServer
                 return;
             }
             u.Gold -= cannon.Level;
+            u.CountShot(u.BattleMap == 2, cannon.Level);
+            u.RedPocketHarm += (int)cannon.Level;
             if (!u.BattlePlanes.TryGetValue(m.PlaneObjectId, out var plane))
             {
                 r.Error = 1;
@@ -136,6 +140,13 @@ namespace GameServer
             Relief(c);
             if (cannon.Next > CannonState.Levels.Length) return;
             cannon.Progress += cannon.Level;
+            UnlockPercent(c, cannon);
+        }
+
+        /// <summary>The progress toward the next cannon, none once all are unlocked.</summary>
+        static void UnlockPercent(Conn c, CannonState cannon)
+        {
+            if (cannon.Next > CannonState.Levels.Length) return;
             long next = CannonState.Levels[cannon.Next - 1];
             c.Send(new Actor_PaoTaiUnLockPercent { NextLevel = (int)next, CurrentDamage = cannon.Progress, FocusDamage = next });
         }

@@ -48,6 +48,7 @@ namespace GameServer
             u.AddGold(r.Gold);
             u.AddRedDiamond(r.RedDiamond);
             c.Send(r);
+            if (r.ItemRewards.Count > 0) c.Send(BagOf(u));
             Mails(c, null);
         }
 

@@ -8,7 +8,7 @@ namespace GameServer
     public static partial class Rules
     {
         const int GoodUnknown = 300101, PayTypeUnknown = 300102, OrderUnknown = 300103;
-        static readonly Dictionary<string, (UserState User, int GoodId)> PayOrders = new Dictionary<string, (UserState, int)>();
+        static readonly Dictionary<string, (UserState User, int GoodId, double Price)> PayOrders = new Dictionary<string, (UserState, int, double)>();
         static int nextPayOrder;
 
         static void ChargeDetails(Conn c, Actor_GetUserChargeDetails m) => c.Send(new Actor_GetUserChargeDetails { TotalCharge = VipCharge(c.User) });
@@ -19,17 +19,17 @@ namespace GameServer
             var good = Http.Products.Find(p => p.Id == m.GoodId);
             if (good.Id == 0) { r.Error = GoodUnknown; r.Message = "商品不存在"; c.Send(r); return; }
             r.OrderId = DateTime.Now.ToString("yyyyMMdd") + c.User.UserId + (++nextPayOrder).ToString("D4");
-            r.Price = good.price;
+            r.Price = Welfare.CardFirstPrices.TryGetValue(good.name, out var first) ? first : good.price;
             long ts = DateTimeOffset.Now.ToUnixTimeSeconds();
             switch (m.PayType)
             {
                 case "H5Alipay": r.PayUrl = "http://" + Program.HttpAddress + "/pay?order=" + r.OrderId; break;
-                case "Alipay": r.PayUrl = "method=alipay.trade.app.pay&charset=utf-8&timestamp=" + ts + "&biz_content=" + Uri.EscapeDataString("{\"out_trade_no\":\"" + r.OrderId + "\",\"total_amount\":\"" + good.price + "\",\"subject\":\"" + good.name + "\"}"); break;
+                case "Alipay": r.PayUrl = "method=alipay.trade.app.pay&charset=utf-8&timestamp=" + ts + "&biz_content=" + Uri.EscapeDataString("{\"out_trade_no\":\"" + r.OrderId + "\",\"total_amount\":\"" + r.Price + "\",\"subject\":\"" + good.name + "\"}"); break;
                 case "H5Wechat": r.PayUrl = "{\"appid\":\"wx-stand-in\",\"partnerid\":\"stand-in\",\"prepayid\":\"" + r.OrderId + "\",\"noncestr\":\"" + Guid.NewGuid().ToString("N") + "\",\"package\":\"Sign=WXPay\",\"timestamp\":" + ts + ",\"sign\":\"\"}"; break;
                 case "IOS": break;
                 default: r.Error = PayTypeUnknown; r.Message = "不支持的支付方式"; c.Send(r); return;
             }
-            PayOrders[r.OrderId] = (c.User, m.GoodId);
+            PayOrders[r.OrderId] = (c.User, m.GoodId, r.Price);
             c.Send(r);
         }
 
@@ -48,7 +48,7 @@ namespace GameServer
             {
                 if (orderId == null || !PayOrders.TryGetValue(orderId, out var o)) return "订单不存在";
                 var good = Http.Products.Find(p => p.Id == o.GoodId);
-                return "订单 " + orderId + "：" + good.name + " " + good.price + "元。此处不收款，订单未支付。";
+                return "订单 " + orderId + "：" + good.name + " " + o.Price + "元。此处不收款，订单未支付。";
             }
         }
     }

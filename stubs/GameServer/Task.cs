@@ -89,6 +89,7 @@ namespace GameServer
             {
                 r.ItemRewards.Add(new ItemInfo { ItemId = 102, Num = 1 });
                 u.AddItem(102, 1);
+                c.Send(BagOf(u));
             }
             c.Send(r);
         }

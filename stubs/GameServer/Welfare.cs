@@ -25,6 +25,9 @@ namespace GameServer
 
         public static int GoodId(string name) => Http.Products.Find(p => p.name == name).Id;
 
+        /// <summary>The cards' first price: no card is ever bought here, so the offer (IsNewer) always stands.</summary>
+        public static readonly Dictionary<string, int> CardFirstPrices = new Dictionary<string, int> { ["周卡"] = 18, ["月卡"] = 68 };
+
         /// <summary>Day d of the seven-day sign-in: gold on odd days, red diamonds on even days, both on day 7.</summary>
         public static ItemInfo[] SignRewards(int d) =>
             d == 7 ? new[] { Item(1, 50000), Item(2, 500) } : new[] { d % 2 == 1 ? Item(1, 2000 * d) : Item(2, 20 * d) };
@@ -128,8 +131,8 @@ namespace GameServer
         static void CardInfo(Conn c, Actor_GetUserCardInfo m)
         {
             var r = new Actor_GetUserCardInfo();
-            r.Datas.Add(new CardData { Type = 1, Gold = 300000, DayGold = 30000, DayItems = { Welfare.Item(101, 1) }, IsNewer = true, CustomPrice = 30, FirstPrice = 18, GoodId = Welfare.GoodId("周卡") });
-            r.Datas.Add(new CardData { Type = 2, Gold = 1000000, DayGold = 50000, DayItems = { Welfare.Item(102, 2) }, IsNewer = true, CustomPrice = 98, FirstPrice = 68, GoodId = Welfare.GoodId("月卡") });
+            r.Datas.Add(new CardData { Type = 1, Gold = 300000, DayGold = 30000, DayItems = { Welfare.Item(101, 1) }, IsNewer = true, CustomPrice = 30, FirstPrice = Welfare.CardFirstPrices["周卡"], GoodId = Welfare.GoodId("周卡") });
+            r.Datas.Add(new CardData { Type = 2, Gold = 1000000, DayGold = 50000, DayItems = { Welfare.Item(102, 2) }, IsNewer = true, CustomPrice = 98, FirstPrice = Welfare.CardFirstPrices["月卡"], GoodId = Welfare.GoodId("月卡") });
             c.Send(r);
         }
 

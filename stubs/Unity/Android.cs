@@ -1,6 +1,6 @@
 // Stand-in for the Java bridge to the device SDKs (UnityPlayer.currentActivity): the channel id from the host's
-// settings, WeChat sign-in answering on a later frame through "Global".WxLoginCallback, billing that never pays,
-// and every other call only logged.
+// settings, WeChat sign-in answering on a later frame through "Global".WxLoginCallback with one code per device (its
+// PlayerPrefs file), billing that never pays, and every other call only logged.
 using System;
 using System.Linq;
 
@@ -27,7 +27,8 @@ namespace UnityEngine
                 case "getChannelID":
                     return (ReturnType)(object)HostSettings.ChannelId;
                 case "wxLogin":
-                    var code = Guid.NewGuid().ToString("N").Substring(0, 16);
+                    var device = System.Text.Encoding.UTF8.GetBytes(System.IO.Path.GetFullPath(HostSettings.PlayerPrefsFile));
+                    var code = Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(device)).Substring(0, 16).ToLowerInvariant();
                     HostLoop.Post(() =>
                     {
                         var global = GameObject.Find("Global");
