@@ -26,6 +26,7 @@ public class LoginTests
 
         var output = play.Run("wait 1\ntype Window_Login/userName alice\nclick Window_Login/btnLogin\nwait 4\nshow");
         Assert.Contains("进入Lobby", output);
+        Assert.DoesNotContain("退出Lobby", output);
         Assert.Matches("nickName text=\"玩家\\d+\"", output);
         Assert.Contains("num text=\"10.00万\"", output);
         Assert.DoesNotContain("    Window_Login", output.Substring(output.LastIndexOf("> show")));

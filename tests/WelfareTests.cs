@@ -52,11 +52,15 @@ public class WelfareTests
     {
         using var play = new Play();
         var s = Shows(play.Run(Play.Login("fc") +
-            "click Activity/ChaoZhiShouChong/ChaoZhiShouChongBtn\nwait 1\nshow\nclick TypeChange/2\nwait 0.5\nshow"));
+            "click Activity/ChaoZhiShouChong/ChaoZhiShouChongBtn\nwait 1\nshow\nclick TypeChange/2\nwait 0.5\nshow\n" +
+            "click Window_FirstCharge/Login/BtnCharge\nclick Window_FirstCharge/TypeChange/1\nclick First/ScrollView/Viewport/Content/ItemPrefab/BtnBuy\nwait 0.5\nshow"));
         foreach (var price in new[] { "6元", "30元", "98元", "198元" }) Assert.Contains("Label text=\"" + price + "\"", s[1]);
         Assert.Contains("Text text=\"1 / 12\"", s[2]);
         Assert.Contains("Text text=\"0 / 198\"", s[2]);
         Assert.Contains("BtnCharge [button]", s[2]);
+        var top = s[3].Substring(s[3].IndexOf("\n  Top\n"));
+        Assert.Contains("    Window_DiscountStore", top);
+        Assert.Contains("    Window_Pay", top);
     }
 
     [Fact]

@@ -46,6 +46,7 @@ namespace ETHotfix
         
         public bool isAccount = false;
         private bool IsSetImage = false;
+        private Sprite ShiMingSprite;
 
         public Window_Setting(string path) : base(path)
         {
@@ -55,6 +56,7 @@ namespace ETHotfix
         public override void Init()
         {
             base.Init();
+            ShiMingSprite = ShiMing.image.sprite;
             BtnClose.onClick.AddListener(() => { BtnAccount.isOn = true; Close(); });
           
             //切换到账号界面
@@ -98,11 +100,17 @@ namespace ETHotfix
                     ShiMing.image.sprite =  BResources.Load<Sprite>( "UI/common/btn_huangse");
                     ShiMing.transform.Find("Text").GetComponent<Text>().text  = "已实名";
                 }
+                else
+                {
+                    ShiMing.image.sprite = ShiMingSprite;
+                    ShiMing.transform.Find("Text").GetComponent<Text>().text  = "实名认证";
+                }
             });
             //切换账号
             ChangeAccount.onClick.AddListener((() =>
             {
                 Debug.Log("切换账号");
+                UserComponent.Instance.IsDropOnline = true;
                 BDFramework.ScreenView.ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Login);
             }));
             

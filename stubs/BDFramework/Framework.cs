@@ -104,7 +104,7 @@ namespace BDFramework.ScreenView
 
         internal void Add(int name, IScreenView screen) => screens[name] = screen;
 
-        /// <summary>Exits the current screen, then inits the named one.</summary>
+        /// <summary>Exits the current screen, then inits the named one; the screen already shown stays as it is.</summary>
         public void BeginNavTo(Enum name)
         {
             int id = Convert.ToInt32(name);
@@ -113,6 +113,7 @@ namespace BDFramework.ScreenView
                 UnityEngine.Debug.LogError("no screen " + name);
                 return;
             }
+            if (next == current) return;
             var last = current;
             current = next;
             currentName = id;

@@ -127,7 +127,7 @@ namespace MeldaVex.UI
             });
 
             LoginTrans.Find("BtnCharge").GetComponent<Button>().onClick.AddListener(() => {
-                UIManager.Inst.ShowWindow(WinEnum.Win_DiscountStore, true);
+                UIManager.Inst.ShowWindow(WinEnum.Win_DiscountStore, true, UILayer.Top);
             });
 
             LoginTrans.Find("BtnGet").GetComponent<Button>().onClick.AddListener(() => {
@@ -311,7 +311,7 @@ namespace MeldaVex.UI
                 if (charge != null)
                 {
                     item.transform.Find("BtnBuy").GetComponent<Button>().onClick.AddListener(() => {
-                        UIManager.Inst.ShowWindow(WinEnum.Win_Pay, true);
+                        UIManager.Inst.ShowWindow(WinEnum.Win_Pay, true, UILayer.Top);
                         UIMessageData msg = new UIMessageData(WinMsg.ShowPayInfo, charge);
                         UIManager.Inst.SendMessage(WinEnum.Win_Pay, msg);
                     });

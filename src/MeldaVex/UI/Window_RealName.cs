@@ -35,10 +35,6 @@ namespace MeldaVex.UI
         {
             base.Init();
             
-            nameInpput.text = "";
-            numberInput.text = "";
-            isSubmit = false;
-            
             closeBtn.onClick.AddListener(() =>
             {
                 Close();
@@ -83,6 +79,9 @@ namespace MeldaVex.UI
         public override void Open()
         {
             base.Open();
+            nameInpput.text = "";
+            numberInput.text = "";
+            isSubmit = false;
         }
 
 
