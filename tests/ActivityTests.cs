@@ -24,12 +24,17 @@ public class ActivityTests
     [Fact]
     public void RedPacketShowsShotsAndRefusesWithoutThem()
     {
-        using var play = new Play();
+        using var play = new Play(inProcess: true);
         var output = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\nclick RedPocketProgressBar\nwait 1\nclick RedPacketList/2\nwait 1\nclick 10Toggle\nwait 1\nshow");
         Assert.Contains("FireCount text=\"0炮\"", output);
         Assert.Contains("text=\"满200炮才可以开启\"", output);
         Assert.Contains("text=\"该功能VIP3才可以开启哦~\"", output);
         Assert.DoesNotContain("Window_Get", output);
+
+        lock (GameServer.World.Lock) GameServer.World.Account("4:ann", out _).TotalFireCount = 200;
+        var opened = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\nclick RedPocketProgressBar\nwait 1\nclick RedPacketList/1\nwait 1\nshow");
+        int paid = int.Parse(Regex.Match(opened, "2 text=\"红钻 x(\\d+)\"").Groups[1].Value);
+        Assert.Contains("Num text=\"" + (100 + paid) + "\"", opened);
     }
 
     [Fact]

@@ -30,12 +30,15 @@ public class BattleTests
     {
         using var play = new Play();
         var output = play.Run(Play.Login("gunner") + "click Window_LobbyMenu/JinBiButton\nwait 3\nclick UnLockBtn/LevelUpBtn\nwait 0.3\nshow Window_Flying\n" +
-            "click MidRight/AutoAttackBtn\nwait 14\nclick UnLockBtn/LevelUpBtn\nwait 1\nclick Down/AddBtn\nwait 1\nshow Down/PaoTaiBeiShu\n" +
-            "click Down/ReduceBtn\nwait 1\nshow Down/PaoTaiBeiShu\nclick Down/PaoTaiBeiShu\nclick Content/2\nwait 1\nclick Down/PaoTaiBeiShu\nshow Window_Game/Down");
+            "click MidRight/AutoAttackBtn\nwait 14\nclick UnLockBtn/LevelUpBtn\nwait 1\nopen Win_CannonMultiple\nclick Down/AddBtn\nwait 1\nshow Down/PaoTaiBeiShu\n" +
+            "click Down/ReduceBtn\nwait 1\nshow Down/PaoTaiBeiShu\nclick Down/PaoTaiBeiShu\nclick Content/2\nwait 1\nclick Down/PaoTaiBeiShu\nshow Window_Game/Down\nshow Window_CannonMultiple");
         Assert.Contains("text=\"解锁进度不足\"", Play.Shown(output, "show Window_Flying")[0]);
         var down = Play.Shown(output, "show Down/PaoTaiBeiShu").Concat(Play.Shown(output, "show Window_Game/Down")).ToArray();
         Assert.Equal(new[] { "100", "10", "100" }, down.Select(s => Regex.Match(s, "PaoTaiBeiShu text=\"(\\d+)\"").Groups[1].Value));
         Assert.Contains("Text text=\"100(当前)\"", down[2]);
+        var list = Play.Shown(output, "show Window_CannonMultiple")[0].Split("ItemPrefab");
+        Assert.Contains(" UseState [button]", list.Single(row => row.Contains("100倍")));
+        Assert.DoesNotContain("no view for prefab 'Prefabs/", output);
     }
 
     [Fact]

@@ -48,12 +48,14 @@ public class MailTaskRankTests
         play.Run(Play.Login("ria") + "click Window_LobbyMenu/MailButton\nwait 1\nclick Window_Email/BtnOnKeyGet\nwait 1");
         var output = play.Run(Play.Login("rob") + "click Window_LobbyMenu/HongBaoButton\nwait 4\nclick UpLeft/MenuBtn\nclick Menu/Exit\n" +
             "click ExitInfo/ExitBtn\nwait 5\nclick Window_Lobby/Activity/Ranking/Ranking\nwait 1\nshow\nclick BtnOnKeyGet/RedDiamondRank\nwait 1\nshow\n" +
-            "click BtnOnKeyGet/WorldBossBtn\nclick RankBoss/List/Next\nclick RankBoss/List/Next\nclick RankBoss/List/Pre\nwait 1\nshow");
+            "click BtnOnKeyGet/GoldRank\nclick BtnOnKeyGet/WorldBossBtn\nclick RankBoss/List/Next\nclick RankBoss/List/Next\nclick RankBoss/List/Pre\nwait 1\nshow\n" +
+            "click Window_Rank/BtnClose\nclick Window_Lobby/Activity/Ranking/Ranking\nwait 1\nshow");
         Assert.DoesNotContain("ArgumentOutOfRangeException", output);
         var shows = output.Split("> show");
         Assert.Matches("Name text=\"玩家\\d+\"\\s+Text text=\"120000\"\\s+ItemPrefab[\\s\\S]*Text text=\"100000\"\\s+Currenty", shows[1]);
         Assert.Matches("Name text=\"玩家\\d+\"\\s+Text text=\"110\"\\s+ItemPrefab[\\s\\S]*Text text=\"100\"\\s+Currenty", shows[2]);
         Assert.Matches("Pre \\[button\\]\\s+Next \\[button\\]\\s+1001\\s", shows[3]);
         Assert.Contains("Description text=\"每4小时刷新\"", shows[3]);
+        Assert.DoesNotContain("RankBoss", shows[4]);
     }
 }

@@ -22,6 +22,7 @@ namespace ETHotfix
             MapHelper.BatteryInfos.AddRange(message.Batterys);
             BDFramework.DataListener.DataListenerTools.AddData(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.BatteryInfo);
             BDFramework.DataListener.DataListenerTools.SetData(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.BatteryInfo, message);
+            Game.EventSystem.Run(EventIdType.BatteryLoadAll, message.Batterys);
             #endregion
 
             await ETTask.CompletedTask;

@@ -51,6 +51,7 @@ namespace ETHotfix
         public void Awake()
         {
             Instance = this;
+            batterySeatsObj = GameObject;
             CurrentCannonMultipleInfo = MapHelper.GetCannonMultipleInfoByWeapon(CurrentWeapon);
             foreach (var i in heroIndexs)
                 idBatterys[i] = ComponentFactory.Create<BatterySeat, GameObject>(GameObject.Instantiate(BResources.Load<GameObject>("Prefabs/Battery/Seat"), GameObject.transform));

@@ -19,7 +19,7 @@ namespace ETHotfix
 
     public static class ItemID
     {
-        public const int RedPocket = 4;
+        public const int RedPocket = 2;
     }
 
     public enum NoviceStepType

@@ -459,6 +459,7 @@ namespace ETHotfix
         public override void Open()
         {
             base.Open();
+            BagComponent.Instance.GetBagInfos();
         }
 
         public override void Update()

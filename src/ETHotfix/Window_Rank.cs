@@ -96,6 +96,7 @@ namespace ETHotfix
             BtnClose.onClick.AddListener(() =>
             {
                 BtnGold.isOn = true;
+                RankBossTrans.gameObject.SetActive(false);
                 Close();
             });
 

@@ -106,7 +106,7 @@ namespace GameServer
             {
                 u.TotalFireCount -= 200 * m.RedPocketProgress;
                 for (int i = 0; i < m.RedPocketProgress; i++) r.RedPocket += World.Random.Next(100, 1000);
-                u.AddItem(ItemID.RedPocket, r.RedPocket);
+                u.AddRedDiamond(r.RedPocket);
             }
             c.Send(r);
         }

@@ -49,6 +49,13 @@ namespace MeldaVex.UI
 
 			DataListenerTools.AddListener(DataListenerServer.Create("ChangeWindow"), Msg.ChangeWindow, (o) => { OnChangeWindowListener(o); });
 			DataListenerTools.AddListener(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.UnLockCannonMultiple, onUnLockCannonMultipe);
+			DataListenerTools.AddListener(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.EquipCannonMultiple, (o) =>
+			{
+				var data = o as ETHotfix.Actor_CannonMultipleEquip;
+				if (data.Error != 0) return;
+				foreach (var item in MapHelper.CannonMultipleInfos) item.IsEquip = item.CannonMultipleId == data.CannonMultipleId;
+				loopListView2.RefreshAllShownItem();
+			});
 			
 		}
 		private void onUnLockCannonMultipe(object obj)

@@ -151,6 +151,10 @@ namespace MeldaVex.UI
             item.transform.Find("1/Image/Text").GetComponent<Text>().text = (info.gold/10000).ToString() + "万";
 
             //显示奖励物品
+            for (int i = 2; i <= 5; i++)
+            {
+                item.transform.Find(i.ToString()).gameObject.SetActive(false);
+            }
             if(!string.IsNullOrEmpty(info.expand))
             {
                 var list = JsonHelper.FromJson<List<List<int>>>(info.expand);
@@ -187,47 +191,6 @@ namespace MeldaVex.UI
                     item.transform.Find("Amount/Text").GetComponent<Text>().text = (0).ToString();
                 else
                     item.transform.Find("Amount/Text").GetComponent<Text>().text = (1).ToString();
-                for (int i = 1; i <= 6; i++)
-                {
-                    item.transform.Find("Title/Bg/" + i.ToString()).gameObject.SetActive(false) ;
-                }
-                item.transform.Find("Title/RMB").GetComponent<Text>().text = info.price.ToString() + "元";
-                if (info.price <= 10)
-                {
-                    item.transform.Find("Title/Bg/" + 1).gameObject.SetActive(true);
-                    item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.019607844f, 0.5568628f, 0.11764706f, 1);
-                    item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.019607844f, 0.5568628f, 0.11764706f, 1);
-                }
-                else if (info.price <= 50)
-                {
-                    item.transform.Find("Title/Bg/" + 2).gameObject.SetActive(true);
-                    item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.08627451f, 0.5176471f, 0.7176471f, 1);
-                    item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.08627451f, 0.5176471f, 0.7176471f, 1);
-                }
-                else if (info.price <= 100)
-                {
-                    item.transform.Find("Title/Bg/" + 3).gameObject.SetActive(true);
-                    item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.14117648f, 0.34509805f, 0.9137255f, 1);
-                    item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.14117648f, 0.34509805f, 0.9137255f, 1);
-                }
-                else if (info.price <= 200)
-                {
-                    item.transform.Find("Title/Bg/" + 4).gameObject.SetActive(true);
-                    item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.4745098f, 0.15294118f, 0.75686276f, 1);
-                    item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.4745098f, 0.15294118f, 0.75686276f, 1);
-                }
-                else if (info.price <= 500)
-                {
-                    item.transform.Find("Title/Bg/" + 5).gameObject.SetActive(true);
-                    item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.79607844f, 0.22745098f, 0.003921569f, 1);
-                    item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.79607844f, 0.22745098f, 0.003921569f, 1);
-                }
-                else
-                {
-                    item.transform.Find("Title/Bg/" + 6).gameObject.SetActive(true);
-                    item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.75686276f, 0, 0.3254902f, 1);
-                    item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.75686276f, 0, 0.3254902f, 1);
-                }
             }
             else
             {
@@ -237,6 +200,47 @@ namespace MeldaVex.UI
                     item.transform.Find("Amount/Text").GetComponent<Text>().text = (0).ToString();
                 else
                     item.transform.Find("Amount/Text").GetComponent<Text>().text = (1).ToString();
+            }
+            for (int i = 1; i <= 6; i++)
+            {
+                item.transform.Find("Title/Bg/" + i.ToString()).gameObject.SetActive(false) ;
+            }
+            item.transform.Find("Title/RMB").GetComponent<Text>().text = info.price.ToString() + "元";
+            if (info.price <= 10)
+            {
+                item.transform.Find("Title/Bg/" + 1).gameObject.SetActive(true);
+                item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.019607844f, 0.5568628f, 0.11764706f, 1);
+                item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.019607844f, 0.5568628f, 0.11764706f, 1);
+            }
+            else if (info.price <= 50)
+            {
+                item.transform.Find("Title/Bg/" + 2).gameObject.SetActive(true);
+                item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.08627451f, 0.5176471f, 0.7176471f, 1);
+                item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.08627451f, 0.5176471f, 0.7176471f, 1);
+            }
+            else if (info.price <= 100)
+            {
+                item.transform.Find("Title/Bg/" + 3).gameObject.SetActive(true);
+                item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.14117648f, 0.34509805f, 0.9137255f, 1);
+                item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.14117648f, 0.34509805f, 0.9137255f, 1);
+            }
+            else if (info.price <= 200)
+            {
+                item.transform.Find("Title/Bg/" + 4).gameObject.SetActive(true);
+                item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.4745098f, 0.15294118f, 0.75686276f, 1);
+                item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.4745098f, 0.15294118f, 0.75686276f, 1);
+            }
+            else if (info.price <= 500)
+            {
+                item.transform.Find("Title/Bg/" + 5).gameObject.SetActive(true);
+                item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.79607844f, 0.22745098f, 0.003921569f, 1);
+                item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.79607844f, 0.22745098f, 0.003921569f, 1);
+            }
+            else
+            {
+                item.transform.Find("Title/Bg/" + 6).gameObject.SetActive(true);
+                item.transform.Find("Title/LibaoText").GetComponent<Outline>().effectColor = new Color(0.75686276f, 0, 0.3254902f, 1);
+                item.transform.Find("Title/RMB").GetComponent<Text>().color = new Color(0.75686276f, 0, 0.3254902f, 1);
             }
             //购买按钮事件
             item.transform.Find("BtnBuy").GetComponent<Button>().onClick.RemoveAllListeners();
