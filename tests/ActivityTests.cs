@@ -25,7 +25,7 @@ public class ActivityTests
     [Fact]
     public void RedPacketCountsShotsRefusesUnderTheirNumberAndHitsOpenABox()
     {
-        using var play = new Play();
+        using var play = new Play(inProcess: true);
         var output = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\ndown 540 900\nwait 15\nup 540 900\nwait 1\nshow MidLeft/RedPocketProgressBar\n" +
             "click RedPocketProgressBar\nwait 1\nclick RedPacketList/2\nwait 1\nclick 10Toggle\nwait 1\nshow\n" +
             "click UpLeft/MenuBtn\nclick Menu/Exit\nclick ExitInfo/ExitBtn\nwait 4\nopen Win_RedPocket\nwait 1\nshow Btn1\nclick Btn1/BtnUnlock\nwait 1\nshow");
@@ -37,6 +37,11 @@ public class ActivityTests
         Assert.Contains("State text=\"可开启\"", Play.Shown(output, "show Btn1")[0]);
         var redDiamonds = Regex.Matches(output, "RedDiamondButton \\[button\\]\\s+num text=\"(\\d+)\"").Last().Groups[1].Value;
         Assert.True(int.Parse(redDiamonds) >= 100 + 1000, "red diamonds " + redDiamonds);
+
+        lock (GameServer.World.Lock) GameServer.World.Account("4:ann", out _).TotalFireCount = 200;
+        var opened = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\nclick RedPocketProgressBar\nwait 1\nclick RedPacketList/1\nwait 1\nshow");
+        int paid = int.Parse(Regex.Match(opened, "2 text=\"红钻 x(\\d+)\"").Groups[1].Value);
+        Assert.Contains("Num text=\"" + (int.Parse(redDiamonds) + paid) + "\"", opened);
     }
 
     [Fact]
