@@ -26,7 +26,7 @@ public class ActivityTests
     public void RedPacketCountsShotsRefusesUnderTheirNumberAndHitsOpenABox()
     {
         using var play = new Play(inProcess: true);
-        var output = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\ndown 540 900\nwait 15\nup 540 900\nwait 1\nshow MidLeft/RedPocketProgressBar\n" +
+        var output = play.Run(Play.Login("ann") + "click HongBaoButton\nwait 4\ndown 540 900\nwait 20\nup 540 900\nwait 1\nshow MidLeft/RedPocketProgressBar\n" +
             "click RedPocketProgressBar\nwait 1\nclick RedPacketList/2\nwait 1\nclick 10Toggle\nwait 1\nshow\n" +
             "click UpLeft/MenuBtn\nclick Menu/Exit\nclick ExitInfo/ExitBtn\nwait 4\nopen Win_RedPocket\nwait 1\nshow Btn1\nclick Btn1/BtnUnlock\nwait 1\nshow");
         int left = int.Parse(Regex.Match(output, "还差(\\d+)炮").Groups[1].Value), shots = int.Parse(Regex.Match(output, "FireCount text=\"(\\d+)炮\"").Groups[1].Value);

@@ -75,8 +75,9 @@ public class BattleTests
 
         var use = "click MidRight/KuangBaoBtn\nwait 0.5\n";
         // Three more taps than the cards counted: a card that dropped after the count is used too, and a tap with none left opens BuyItem.
-        var output = play.Run(map + string.Concat(Enumerable.Repeat(use, count + 3)) +
-            "show Window_Flying\nshow MidRight/KuangBaoBtn\nshow MidRight/AutoAttackBtn\nshow Window_BuyItem");
+        // The count is read right after the last tap, before the frenzy's kills can drop another card.
+        var output = play.Run(map + string.Concat(Enumerable.Repeat(use, count + 2)) + "click MidRight/KuangBaoBtn\n" +
+            "show MidRight/KuangBaoBtn\nshow Window_Flying\nshow MidRight/AutoAttackBtn\nwait 0.5\nshow Window_BuyItem");
         button = Play.Shown(output, "show MidRight/KuangBaoBtn");
         Assert.Contains("text=\"使用成功\"", Play.Shown(output, "show Window_Flying")[0]);
         Assert.Contains("Num text=\"0\"", button[0]);
