@@ -49,7 +49,7 @@ namespace GameServer
             u.BattlePlanes.Clear();
             int run = ++u.BattleRun;
             Wave(c, run);
-            UnlockPercent(c, CannonState.Of(u));
+            UnlockPercent(c, CannonState.Of(u), 0);
             Relief(c);
         }
 
@@ -69,7 +69,7 @@ namespace GameServer
             foreach (var gone in u.BattlePlanes.Where(p => p.Value.Until < now).Select(p => p.Key).ToList()) u.BattlePlanes.Remove(gone);
             var group = new Actor_NewPlaneGroup { ServerTime = now.Ticks };
             bool special = now < u.BattleFrozenUntil || SpecialWave(u, group, now);
-            for (int i = 0; i < 3 && now >= u.BattleFrozenUntil && !special; i++)
+            for (int i = 0; i < 3 && !special; i++)
             {
                 int level = PlaneLevels[World.Random.Next(PlaneLevels.Length)];
                 var start = now.AddSeconds(1.3 * i);
@@ -138,15 +138,14 @@ namespace GameServer
             c.Send(r);
             u.AddGold(0);
             Relief(c);
-            if (cannon.Next > CannonState.Levels.Length) return;
-            cannon.Progress += cannon.Level;
-            UnlockPercent(c, cannon);
+            UnlockPercent(c, cannon, cannon.Level);
         }
 
-        /// <summary>The progress toward the next cannon, none once all are unlocked.</summary>
-        static void UnlockPercent(Conn c, CannonState cannon)
+        /// <summary>Adds the gold paid on a hit to the progress toward the next cannon and sends it; nothing once all are unlocked.</summary>
+        static void UnlockPercent(Conn c, CannonState cannon, long paid)
         {
             if (cannon.Next > CannonState.Levels.Length) return;
+            cannon.Progress += paid;
             long next = CannonState.Levels[cannon.Next - 1];
             c.Send(new Actor_PaoTaiUnLockPercent { NextLevel = (int)next, CurrentDamage = cannon.Progress, FocusDamage = next });
         }
