@@ -18,7 +18,8 @@ namespace ETHotfix
             Message message = msg as Message;
             if (message == null)
             {
-                Log.Error($"消息类型转换错误: {msg.GetType().Name} to {typeof (Message).Name}");
+                Log.Error($"消息类型转换错误: {msg?.GetType().Name} to {typeof (Message).Name}");
+                return;
             }
             
             try
