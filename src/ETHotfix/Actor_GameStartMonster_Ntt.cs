@@ -59,6 +59,7 @@ namespace ETHotfix {
     public void MergeFrom(pb::CodedInputStream input) {
       for (int i = 0; i < monsters_.Count; i++) { MessagePool.Instance.Recycle(monsters_[i]); }
       monsters_.Clear();
+      bossActionPercent_ = 0D;
       RpcId = 0;
       ActorId = 0L;
       uint tag;
