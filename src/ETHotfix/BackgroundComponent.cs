@@ -41,6 +41,7 @@ namespace ETHotfix
                     {
                         spriteRenderer.sprite = BResources.Load<GameObject>("Prefabs/BackGround/bossbg").GetComponent<SpriteRenderer>().sprite;
                         GameObject.transform.position = new Vector3(0, 0f, 0);
+                        break;
                     }
                     else
                     {
@@ -58,6 +59,7 @@ namespace ETHotfix
                     {
                         spriteRenderer.sprite = BResources.Load<GameObject>("Prefabs/BackGround/bossbg").GetComponent<SpriteRenderer>().sprite;
                         GameObject.transform.position = new Vector3(0, 0f, 0);
+                        break;
                     }
                     else
                     {
