@@ -157,7 +157,12 @@ namespace ETHotfix
         /// <param name="battery"></param>
         public void InBattle(BatteryInfo battery)
         {
-            if (heroETs.Count>5)
+            if (heroETs.Count>=heroIndexs.Count)
+            {
+                return;
+            }
+
+            if (!(battery.IsInBattle&&battery.IsUnLock))
             {
                 return;
             }
@@ -336,7 +341,7 @@ namespace ETHotfix
     {
         public override void Run(RepeatedField<BatteryInfo> batterys)
         {
-            BDebug.Log($"BatteryLoadAllEvent_NotifyWatcher:{batterys.count}");//加载完炮台后
+            BDebug.Log($"BatteryLoadAllEvent_NotifyWatcher:{batterys.Count}");//加载完炮台后
             // 注册加载事件
             Game.Scene.GetComponent<BatteryComponent>().LoadAllBattery(batterys);
         }
