@@ -21,6 +21,8 @@ namespace ETHotfix
 
         public RepeatedField<ExchangeInfo> ExchangeInfos;
 
+        private bool exchangeListenerAdded;
+
         public void Awake()
         {
             Instance = this;
@@ -30,6 +32,9 @@ namespace ETHotfix
         {
             Actor_ExchangeInfo request = new Actor_ExchangeInfo();
             SessionComponent.Instance.Session.Send(request);
+
+            if (this.exchangeListenerAdded) return;
+            this.exchangeListenerAdded = true;
 
             //接受返回协议
             DataListenerTools.AddListener(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.AllExchangeInfo, (Actor_ExchangeInfo p) =>
