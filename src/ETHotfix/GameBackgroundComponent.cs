@@ -97,7 +97,7 @@ namespace ETHotfix
         IEnumerator OnBackGroundMove()
         {
             WaitForSeconds waitForSeconds = new WaitForSeconds(0.04f);
-            while (true)
+            while (!IsDisposed)
             {
                 MoveTrans.position -= new Vector3(0, 0.02f, 0f);
                 if (MoveTrans.position.y < -PerImageY * (Num - 1))//向下移动了一张图片的距离，就需要循环
