@@ -34,6 +34,10 @@ namespace ETHotfix
                     break;
                 }
                 await ETModel.Game.Scene.GetComponent<ETModel.TimerComponent>().WaitAsync(10000);
+                if (self.IsDisposed || session.IsDisposed)
+                {
+                    break;
+                }
                 session.Send(heartBeat);
                 BDebug.Log("发送心跳");
             }
