@@ -139,9 +139,9 @@ namespace ETHotfix
             }
             // The three currency ids are always added, even when their amount is zero, so a shown
             // pop-up always receives entries for Gold, RedDiamond and Liveness.
-            item.Add((int)ItemKey.Gold,Gold);
-            item.Add((int)ItemKey.RedDiamond,RedDiamond);
-            item.Add((int)ItemKey.Liveness,Liveness);
+            item[(int)ItemKey.Gold] = item.ContainsKey((int)ItemKey.Gold) ? item[(int)ItemKey.Gold] + Gold : Gold;
+            item[(int)ItemKey.RedDiamond] = item.ContainsKey((int)ItemKey.RedDiamond) ? item[(int)ItemKey.RedDiamond] + RedDiamond : RedDiamond;
+            item[(int)ItemKey.Liveness] = item.ContainsKey((int)ItemKey.Liveness) ? item[(int)ItemKey.Liveness] + Liveness : Liveness;
             // The pop-up is skipped only when all three amounts are zero and the item list is null
             // or empty; Gold 0, RedDiamond 0, Liveness 5 and no items still shows it.
             if (Gold == 0 && RedDiamond == 0 && Liveness == 0 && (data == null || data.Count == 0))
