@@ -42,6 +42,21 @@ namespace ETHotfix
 
         public float AttackTime => IsKuangBao ? 0.1f : 0.2f;
 
+        private int kuangBaoVersion;
+
+        private int qiSheVersion;
+
+        public override void Dispose()
+        {
+            if (this.IsDisposed)
+            {
+                return;
+            }
+            base.Dispose();
+            LeanTouch.OnFingerDown -= OnTouchDown;
+            LeanTouch.OnFingerUp -= OnTouchUp;
+        }
+
         public void Awake()
         {
             GameObject leanTouch = BResources.Load<GameObject>($"Prefabs/LeanTouch/LeanTouch");
@@ -62,7 +77,12 @@ namespace ETHotfix
 
         IEnumerator OnCloseKuangBao(int time)
         {
+            int version = ++this.kuangBaoVersion;
             yield return new WaitForSeconds(time);
+            if (version != this.kuangBaoVersion)
+            {
+                yield break;
+            }
             this.IsKuangBao = false;
             Game.Scene.GetComponent<PlayerComponent>().EndKuangBao();
         }
@@ -75,13 +95,18 @@ namespace ETHotfix
 
         IEnumerator OnCloseQiShe(int time)
         {
+            int version = ++this.qiSheVersion;
             yield return new WaitForSeconds(time);
+            if (version != this.qiSheVersion)
+            {
+                yield break;
+            }
             this.IsQiShe = false;
         }
 
         IEnumerator OnAutoFire()
         {
-            while (true)
+            while (!this.IsDisposed)
             {
                 if (CanFire)
                 {
