@@ -85,7 +85,7 @@ namespace ETHotfix
 
         /// <summary>
         /// Logs in with type 4 and the account as DataStr; it has no re-entry guard, timeout or
-        /// try/catch, and it moves to the Lobby screen itself once the gate accepts.
+        /// catch, and it moves to the Lobby screen itself once the gate accepts.
         /// </summary>
         public static async ETVoid Login(string account, string password)
         {
@@ -96,10 +96,16 @@ namespace ETHotfix
             //通过临时Session去获取分配的gate信息
             var realmSession = ComponentFactory.Create<Session, ETModel.Session>(session, true);
 
-            A0002_Login_R2C r2CLogin = (A0002_Login_R2C) await realmSession.Call(new  A0002_Login_C2R() { LoginType =4, DataStr = account }); // 异步等待返回 session
-
-            //拿取到gate信息后，要把临时Session销毁掉
-            realmSession.Dispose();
+            A0002_Login_R2C r2CLogin;
+            try
+            {
+                r2CLogin = (A0002_Login_R2C) await realmSession.Call(new  A0002_Login_C2R() { LoginType =4, DataStr = account }); // 异步等待返回 session
+            }
+            finally
+            {
+                //拿取到gate信息后，要把临时Session销毁掉
+                realmSession.Dispose();
+            }
 
             Debug.Log("2");
             //获取登录错误值，如果是1002用户不存在
@@ -123,7 +129,11 @@ namespace ETHotfix
             Debug.Log("3");
 
 
-            Game.Scene.AddComponent<SessionComponent>().Session = ComponentFactory.Create<Session, ETModel.Session>(gateSession, true);
+            if (Game.Scene.GetComponent<SessionComponent>() == null)
+            {
+                Game.Scene.AddComponent<SessionComponent>();
+            }
+            Game.Scene.GetComponent<SessionComponent>().Session = ComponentFactory.Create<Session, ETModel.Session>(gateSession, true);
 
             A0003_LoginGate_G2C g2CLoginGate = (A0003_LoginGate_G2C)await SessionComponent.Instance.Session.Call(new A0003_LoginGate_C2G() { GateLoginKey = r2CLogin.GateLoginKey }); // 登录gate
 
@@ -245,10 +255,27 @@ namespace ETHotfix
             // The request carries the login type, the platform from HardwareInfos and the caller's
             // data string; the reply gives the gate address, gate key, user id and flags used
             // below.
-            A0002_Login_R2C r2CLogin = (A0002_Login_R2C)await realmSession.Call(new A0002_Login_C2R() { LoginType = loginType, PlantformType = platformType, DataStr = dataStr }); // 异步等待返回 session
+            A0002_Login_R2C r2CLogin;
+            try
+            {
+                r2CLogin = (A0002_Login_R2C)await realmSession.Call(new A0002_Login_C2R() { LoginType = loginType, PlantformType = platformType, DataStr = dataStr }); // 异步等待返回 session
+            }
+            catch (Exception e)
+            {
+                Log.Error(e);
+                IsInLogin = false;
 
-            //拿取到gate信息后，要把临时Session销毁掉
-            realmSession.Dispose();
+                //通知登录失败
+                var dataService = DataListenerServer.GetService("LoginResultData");
+                DataListenerTools.AddData(dataService, Msg.LoginResultMsg);
+                DataListenerTools.SetData(dataService, Msg.LoginResultMsg, false, true);
+                return;
+            }
+            finally
+            {
+                //拿取到gate信息后，要把临时Session销毁掉
+                realmSession.Dispose();
+            }
 
             Debug.Log("2");
 
@@ -377,16 +404,19 @@ namespace ETHotfix
         /// <returns></returns>
         private static IEnumerator OnLoginTimeOut()
         {
-            // Waits 10 seconds of scaled game time, then posts false to the login result whatever
-            // happened meanwhile; the guard is cleared only if the Login screen is still current,
-            // so a player still there can try again.
+            // Waits 10 seconds of scaled game time, then posts false to the login result if a
+            // login is still in progress; the guard is cleared only if the Login screen is still
+            // current, so a player still there can try again.
             yield return new WaitForSeconds(10);
 
 
-            //通知登录失败
-            var dataService = DataListenerServer.GetService("LoginResultData");
-            DataListenerTools.AddData(dataService,Msg.LoginResultMsg);
-            DataListenerTools.SetData(dataService, Msg.LoginResultMsg, false, true);
+            if (IsInLogin)
+            {
+                //通知登录失败
+                var dataService = DataListenerServer.GetService("LoginResultData");
+                DataListenerTools.AddData(dataService,Msg.LoginResultMsg);
+                DataListenerTools.SetData(dataService, Msg.LoginResultMsg, false, true);
+            }
 
             
             //判断当前是否在登录界面
