@@ -144,11 +144,11 @@ namespace ETHotfix
 
             G2C_StartMatch_Back g2C_StartMatch_Back = (G2C_StartMatch_Back)await SessionComponent.Instance.Session.Call(c2G_StartMatch);
 
-            // A failed reply is only logged; the ready message and the requests below are still
-            // sent.
+            // A failed reply is logged and nothing below is sent.
             if (g2C_StartMatch_Back.Error != ErrorCode.ERR_Success)
             {
                 Log.Error("进入房间失败！请重试！");
+                return;
             }
 
 
