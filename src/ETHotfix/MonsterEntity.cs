@@ -91,7 +91,7 @@ namespace ETHotfix
             tweener = characterBody.DOScale(new Vector3(0.6f,0.6f,0.6f),0.1f).OnComplete(()=>
             {
 
-               characterBody.DOScale(new Vector3(0.5f,0.5f,0.5f),0.1f);
+               tweener = characterBody.DOScale(new Vector3(0.5f,0.5f,0.5f),0.1f);
 
             });
         }
