@@ -59,7 +59,7 @@ namespace ETHotfix
                 var monsters = o as Google.Protobuf.Collections.RepeatedField<Monster>;
                 
                 ///移除所有怪物
-                foreach (var monster in idMonsters.Values)
+                foreach (var monster in idMonsters.Values.ToList())
                 {
                     // Passing false as isAutoRefresh destroys each old monster at once, with no
                     // coin effect and no request for a replacement.
@@ -87,7 +87,7 @@ namespace ETHotfix
                 (o) =>
                 {
                     //移除所有怪物
-                    foreach (var monster in idMonsters.Values)
+                    foreach (var monster in idMonsters.Values.ToList())
                     {
                         IEnumeratorTool.StartCoroutine(OnMonsterDead(monster,false,IsAutoAttack));
                     }
@@ -119,6 +119,7 @@ namespace ETHotfix
                             // base and so attacks four times as often, and schedules the return to
                             // the base period after o.Value seconds.
                             currentAttackPeriod = KuangBaoAttackPeriod;
+                            kuangBaoCount++;
                             IEnumeratorTool.StartCoroutine(OnCloseKuangBaoState((int)o.Value));
                         }
                     }
@@ -143,8 +144,13 @@ namespace ETHotfix
         IEnumerator OnCloseKuangBaoState(int time)
         {
             yield return new WaitForSeconds(time);
-            // Restores the base period regardless of what the period was set to in the meantime.
-            currentAttackPeriod = baseAttackPeriod;
+            // Restores the base period once no other potion effect is still running.
+            kuangBaoCount--;
+            if (kuangBaoCount <= 0)
+            {
+                kuangBaoCount = 0;
+                currentAttackPeriod = baseAttackPeriod;
+            }
         }
         IEnumerator AutoAttack()
         {
@@ -259,5 +265,6 @@ namespace ETHotfix
         private int baseAttackPeriod = 500; //最基础的攻击间隔
         private int KuangBaoAttackPeriod = 125;
         private int currentAttackPeriod = 500; //当前攻击间隔
+        private int kuangBaoCount = 0;
     }
 }
