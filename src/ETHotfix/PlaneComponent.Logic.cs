@@ -112,12 +112,18 @@ namespace ETHotfix
                 }
             }
             
+            m_BingDongActiveCount++;
             IEnumeratorTool.StartCoroutine(OnEndBingDong(v));
         }
+
+        private int m_BingDongActiveCount = 0;
 
         private IEnumerator OnEndBingDong(int v)
         {
             yield return new WaitForSeconds(v);
+            m_BingDongActiveCount--;
+            if (m_BingDongActiveCount > 0)
+                yield break;
             foreach (var item in PlaneETDic)
             {
                 item.Value.PlaneCore.IsOnMove = true;
@@ -847,9 +853,10 @@ AddPlaneToPool("Prefabs/Plane/12", 80);
                 {
                     var ss = PlaneETDic[PlaneObjId].Go.transform.localScale.x;
                     var ee = PlaneETDic[PlaneObjId].Go.transform.localScale.y + 0.05f;
-                    PlaneETDic[PlaneObjId].Go.transform.DOScale(ee, 0.05f).onComplete += () =>
+                    var hitTransform = PlaneETDic[PlaneObjId].Go.transform;
+                    hitTransform.DOScale(ee, 0.05f).onComplete += () =>
                     {
-                        PlaneETDic[PlaneObjId].Go.transform.DOScale(ss, 0.05f);
+                        hitTransform.DOScale(ss, 0.05f);
                     };
                 }
             }
