@@ -295,6 +295,7 @@ namespace ETHotfix
             this.PlaneId = 0;
             this.PlanePrefab = "";
             this.RouteId = 0;
+            this.Speed = 0.0;
             this.StartTime = "";
             this.EndTime = "";
             this.ObjectId = "";
