@@ -177,6 +177,11 @@ namespace ETHotfix
             if (this.currentNum > 0)
             {
                 var exchangeInfo = ExchangeComponent.Instance.GetExchangeInfoByItemId(this.itemId);
+                if (exchangeInfo == null)
+                {
+                    FlyingComponent.Instance.ShowTips("无法兑换该道具");
+                    return;
+                }
                 SessionComponent.Instance.Session.Send(new Actor_ExchangeItem(){ExchangeId = exchangeInfo.ExchangeId, ExchangeNum = this.currentNum});
             }
             else
