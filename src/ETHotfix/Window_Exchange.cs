@@ -249,14 +249,17 @@ namespace ETHotfix
                     }
                 }
 
-                goldLoopListView2.InitListView(goldItemInfos.Count / 2 + 1, OnGetGoldByIndex);
+                goldLoopListView2.InitListView((goldItemInfos.Count + 1) / 2, OnGetGoldByIndex);
                 goldLoopListView2.RefreshAllShownItem();
-                propLoopListView2.InitListView(propItemInfos.Count / 2 + 1, OnGetPropByIndex);
+                propLoopListView2.InitListView((propItemInfos.Count + 1) / 2, OnGetPropByIndex);
                 propLoopListView2.RefreshAllShownItem();
                 _isGoldLoopListViewInit = true;
                 return;
             }
 
+            goldItemInfos = ExchangeComponent.Instance.ExchangeInfos.ToList()
+                .FindAll(o => o.ItemInfo.ItemId == 1);
+            propItemInfos = ExchangeComponent.Instance.ExchangeInfos.ToList().FindAll(o => o.ItemInfo.ItemId == 4);
             var item6 = propItemInfos.Find(p => p.ExchangeId == 101);
             if (item6 != null)
             {
@@ -277,7 +280,9 @@ namespace ETHotfix
                 }
             }
 
+            goldLoopListView2.SetListItemCount((goldItemInfos.Count + 1) / 2, false);
             goldLoopListView2.RefreshAllShownItem();
+            propLoopListView2.SetListItemCount((propItemInfos.Count + 1) / 2, false);
             propLoopListView2.RefreshAllShownItem();
         }
 
@@ -542,9 +547,9 @@ namespace ETHotfix
             } else {
                 if (!IsOpen)
                 {
-                    Close();
+                    Open();
                 } else {
-                    Close();
+                    // 已打开，保持不变
                 }
             }
         }
