@@ -574,8 +574,6 @@ namespace ETHotfix
 				}
 				btnDayList.Find($"1/next").gameObject.SetActive(true);
 			}
-
-			ItemGetComponent.Instance.ShowItemGet(SignReward.SignRewards);
 		}
 
 		private void showSignData(Actor_GetSign signData, Transform btnDayList)
