@@ -144,6 +144,7 @@ namespace ETHotfix
         private List<RankData> ShowRanks;
         private bool _isLoopListViewInit;
         private Dictionary<string, Sprite> UrlSprites;
+        private Dictionary<Image, string> HeadIcons = new Dictionary<Image, string>();
 
         #endregion
 
@@ -994,6 +995,7 @@ namespace ETHotfix
 
             if (RankData.SelfBossIndex[WorldBossComponent.Instance.BossId - 1000] <= 3)
             {
+                seat.enabled = true;
                 seat.sprite = BResources.Load<GameObject>($"Prefabs/Rank/{RankData.SelfBossIndex[WorldBossComponent.Instance.BossId - 1000]}").GetComponent<SpriteRenderer>().sprite;
                 seatText.text = "";
             }
@@ -1073,6 +1075,7 @@ namespace ETHotfix
             var su = ShowRanks[index];
 
             LoopListViewItem2 nodeInstance = listView.NewListViewItem("ItemPrefab");
+            HeadIcons.Remove(nodeInstance.transform.Find("HeadImage").GetComponent<Image>());
 
             //上几个排名技能特殊头像框
             Image seat = nodeInstance.transform.Find("Seat").GetComponent<Image>();
@@ -1105,6 +1108,7 @@ namespace ETHotfix
         /// </summary>
         private IEnumerator SetUserHeadImg(Image image, string icon)
         {
+            HeadIcons[image] = icon;
             if (!UrlSprites.ContainsKey(icon))
             {
                 UnityEngine.Networking.UnityWebRequest webRequest = UnityEngine.Networking.UnityWebRequestTexture.GetTexture(icon);
@@ -1119,7 +1123,9 @@ namespace ETHotfix
                     Texture2D texture = ((DownloadHandlerTexture)webRequest.downloadHandler).texture;
 
                     Sprite sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-                    image.sprite = sprite;
+                    string current;
+                    if (HeadIcons.TryGetValue(image, out current) && current == icon)
+                        image.sprite = sprite;
                     if (!UrlSprites.ContainsKey(icon))
                     {
                         UrlSprites.Add(icon, sprite);
