@@ -348,12 +348,6 @@ namespace ETHotfix
                 }
             });
 
-            //vip按钮
-            VipButton.GetComponent<Button>().onClick.AddListener(() =>
-            {
-                UIManager.Inst.ShowWindow(WinEnum.Win_Vip);
-            });
-
             UserImgBtn.onClick.AddListener(() =>
             {
                 UIManager.Inst.ShowWindow(WinEnum.Win_Setting);
