@@ -29,6 +29,8 @@ namespace ETHotfix
 
         private int LiveTime = 0;
 
+        private int BossLiveTimeId = 0;
+
         private bool IsAlive = true;
 
         private List<long> GoldLog;
@@ -332,6 +334,7 @@ namespace ETHotfix
 
         IEnumerator OnBossLiveTime()
         {
+            var id = ++BossLiveTimeId;
             while (IsAlive)
             {
                 if (LiveTime <= 10)
@@ -341,6 +344,11 @@ namespace ETHotfix
 
                 BossTimeText.text = LiveTime.ToString();
                 yield return new WaitForSeconds(1f);
+
+                if (id != BossLiveTimeId)
+                {
+                    yield break;
+                }
 
                 if (LiveTime == 0)
                 {
