@@ -64,7 +64,8 @@ namespace ETHotfix
                 Vector3 q = vector3s.Peek();
                 if(self.position == q)
                 {
-                    q = vector3s.Dequeue();
+                    vector3s.Dequeue();
+                    q = vector3s.Peek();
                 }
                 
                 self.position = Vector3.MoveTowards(self.position, q, speed * Time.deltaTime);
