@@ -209,7 +209,7 @@ namespace ETHotfix
             {
                 this.CashPanelTrans.gameObject.SetActive(true);
                 this.CashPanelTrans.transform.Find("CashList/Toggle1").GetComponent<Toggle>().isOn = true;
-                this.CashPanelCashButton.transform.Find("Vip").gameObject.SetActive(this.NewUserActivityData.RedPacket >= 1000);
+                this.CashPanelCashButton.transform.Find("Vip").gameObject.SetActive(this.NewUserActivityData != null && this.NewUserActivityData.RedPacket >= 1000);
             });
 
             this.CashPanelCloseButton.onClick.AddListener(() =>
@@ -250,6 +250,8 @@ namespace ETHotfix
             DataListenerTools.AddListener(DataListenerComponent.Instance.CustomDataListenerServer, Msg.C2C_UpdateNewUserActivityExp, delegate (object p)
             {
                 long expVal = (long)p;
+                if (this.NewUserActivityData == null)
+                    return;
                 this.NewUserActivityData.Exp += expVal;
                 this.SetData();
             });
