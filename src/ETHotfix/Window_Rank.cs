@@ -42,6 +42,8 @@ namespace ETHotfix
         List<RankData> ShowBossRankDatas;
 
         private Dictionary<string, Sprite> UrlSprites = null;
+        private Dictionary<Image, string> HeadIcons = new Dictionary<Image, string>();
+        private Dictionary<Transform, string> DescriptionFormats = new Dictionary<Transform, string>();
         
         private RepeatedField<RankData> Products;
         private List<RankData> RedDiamondProducts ;
@@ -348,7 +350,9 @@ namespace ETHotfix
                     parent.Find("Time").GetComponent<Text>().text = "该BOSS已经逃跑!";
                 }
 
-                var str = string.Format(parent.Find("Description").GetComponent<Text>().text, boss.RefreshTime / 3600);
+                if (!DescriptionFormats.ContainsKey(parent))
+                    DescriptionFormats.Add(parent, parent.Find("Description").GetComponent<Text>().text);
+                var str = string.Format(DescriptionFormats[parent], boss.RefreshTime / 3600);
                 parent.Find("Description").GetComponent<Text>().text = str;
 
                 parent.Find("Live").gameObject.SetActive(boss.CurrentHp > 0);
@@ -413,6 +417,7 @@ namespace ETHotfix
                 return null;
             RankData rankData = ShowBossRankDatas[index];
             LoopListViewItem2 item = listView.NewListViewItem("ItemPrefab");
+            HeadIcons.Remove(item.transform.Find("HeadImage").GetComponent<Image>());
             item.transform.Find("Seat").gameObject.SetActive(true);
             switch (rankData.Index)
             {
@@ -469,6 +474,7 @@ namespace ETHotfix
             RankData rankData = Products[index];
 
             LoopListViewItem2 item = listView.NewListViewItem("ItemPrefab");
+            HeadIcons.Remove(item.transform.Find("HeadImage").GetComponent<Image>());
             if (rankData.CurrencyType == 1)
             {
                 item.transform.Find("Seat").gameObject.SetActive(true);
@@ -595,6 +601,7 @@ namespace ETHotfix
 
         IEnumerator SetUserHeadImg(Image image,string icon)
         {
+            HeadIcons[image] = icon;
             if (!UrlSprites.ContainsKey(icon))
             {
                 UnityWebRequest webRequest = UnityWebRequestTexture.GetTexture(icon);
@@ -610,7 +617,9 @@ namespace ETHotfix
 
                     Texture2D texture = ((DownloadHandlerTexture) webRequest.downloadHandler).texture;
                     var sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-                    image.sprite = sprite;
+                    string current;
+                    if (HeadIcons.TryGetValue(image, out current) && current == icon)
+                        image.sprite = sprite;
                     if (!UrlSprites.ContainsKey(icon))
                     {
                         UrlSprites.Add(icon, sprite);
