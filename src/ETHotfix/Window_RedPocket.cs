@@ -146,6 +146,10 @@ namespace ETHotfix
                     RedPacketComponent.Instance.IsAutoGet1 = false;
                     RedPacketComponent.Instance.IsAutoGet2 = false;
                 }
+                else
+                {
+                    RedPacketComponent.Instance.IsAutoGet3 = false;
+                }
             });
         }
 
