@@ -98,7 +98,7 @@ namespace ETHotfix
             {
                 goldItemInfos.Clear();
                 goldItemInfos = ChargeComponent.Instance.GetCustomCharge();
-                int row = goldItemInfos.Count / 2 + 1;
+                int row = (goldItemInfos.Count + 1) / 2;
                 goldLoopListView2.InitListView(row, OnGetGoldByIndex,null);
 
                 goldLoopListView2.RefreshAllShownItem();
