@@ -195,7 +195,7 @@ namespace ETHotfix
             if (IsInitView == false)
             {
                 IsInitView = true;
-                LoopListView2.InitListView(taskData.UserTasks.count, OnGetItemByIndex); 
+                LoopListView2.InitListView(taskData.UserTasks.Count, OnGetItemByIndex); 
             }
             else
             {
