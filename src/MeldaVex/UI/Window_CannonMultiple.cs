@@ -231,6 +231,7 @@ namespace MeldaVex.UI
 			});
 
 
+			listItem.transform.GetComponent<Button>().onClick.RemoveAllListeners();
 			listItem.transform.GetComponent<Button>().onClick.AddListener(() =>
 			{
 				currentSelectIndex = index;
