@@ -14,6 +14,7 @@ namespace SuperScrollView
     {
         public string ItemPrefabName { get; internal set; }
         public int ItemIndex { get; internal set; }
+        public object UserObjectData { get; set; }
     }
 
     public class LoopListView2 : Behaviour

@@ -71,8 +71,8 @@ namespace MeldaVex.UI
                 
                 if (_isLoopListViewInit == false)
                 {
-                    loopListView2.InitListView(userEmails.count,OnGetItemByIndex);
-                    DetailsLoopListView2.InitListView(_itemInfos.count, OnGetDetailItemByIndex);
+                    loopListView2.InitListView(userEmails.Count,OnGetItemByIndex);
+                    DetailsLoopListView2.InitListView(_itemInfos.Count, OnGetDetailItemByIndex);
                     _isLoopListViewInit = true;
                 }
                 else
@@ -178,9 +178,9 @@ namespace MeldaVex.UI
             string str = "";
             
             //刷新设置item的奖励状态
-            ReflushDetail(mail);
+            bool hasReward = mail.Gold > 0 || mail.RedDiamond > 0 || mail.ItemRewards.Count > 0;
 
-            if (_itemInfos.Count>0)
+            if (hasReward)
             {
                 str = mail.IsGet ? "已领取" : "可领取";
                 item.transform.Find("BtnHasSee/Text").GetComponent<Text>().color = mail.IsGet ? new Color(1,0,0) : new Color(0,1,0);
@@ -200,7 +200,7 @@ namespace MeldaVex.UI
         /// </summary>
         private void ReflushData()
         {
-            loopListView2.SetListItemCount(userEmails.count);
+            loopListView2.SetListItemCount(userEmails.Count);
             loopListView2.RefreshAllShownItem();
         }
         
@@ -233,7 +233,7 @@ namespace MeldaVex.UI
             }
             
             //刷新奖励列表
-            DetailsLoopListView2.SetListItemCount(_itemInfos.count);
+            DetailsLoopListView2.SetListItemCount(_itemInfos.Count);
             DetailsLoopListView2.RefreshAllShownItem();
             
             if (_itemInfos.Count > 0)
@@ -302,9 +302,11 @@ namespace MeldaVex.UI
                 path = "j2";
             }
             //加载对应物品  显示图片和数量
+            object loadToken = new object();
+            itemLoop.UserObjectData = loadToken;
             BResources.AsyncLoad<GameObject>("Prefabs/Items/" + path, (sp) =>
             {
-                if (sp != null)
+                if (sp != null && itemLoop.UserObjectData == loadToken)
                 {
                     itemLoop.transform.Find("ItemIcon").GetComponent<Image>().sprite = sp.GetComponent<SpriteRenderer>().sprite;
                 }
