@@ -198,6 +198,7 @@ namespace MeldaVex.UI
             }
             else
             {
+                loopListView2.SetListItemCount(ShowData.Count, false);
                 loopListView2.RefreshAllShownItem();
             }
         }
@@ -246,7 +247,7 @@ namespace MeldaVex.UI
 
             foreach (var itemp in config.Items)
             {
-                var index2 = k;
+                var index2 = k == 2 ? 1 : k;
                 item.transform.Find("" + index2).gameObject.SetActive(true);
                 item.transform.Find("" + index2).gameObject.SetActive(true);
                 item.transform.Find(index2 + "/Image/Text").GetComponent<Text>().text = itemp.Num.ToString() ?? "";
