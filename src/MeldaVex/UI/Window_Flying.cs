@@ -25,6 +25,8 @@ namespace MeldaVex.UI
         [TransformPath("Center")]
         public Transform Center;
 
+        private bool offLineListenerAdded;
+
         public Window_Flying(string path) : base(path)
         {
         }
@@ -47,6 +49,8 @@ namespace MeldaVex.UI
         public override void Open()
         {
             base.Open();
+            if (offLineListenerAdded) return;
+            offLineListenerAdded = true;
             DataListenerTools.AddListener<string>(DataListenerComponent.Instance.CustomDataListenerServer, Msg.UserIsOffLine, (p) =>
             {
                 UIManager.Inst.ShowWindow(WinEnum.Win_Popout, true, UILayer.Top);
