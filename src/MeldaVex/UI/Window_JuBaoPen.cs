@@ -64,6 +64,7 @@ namespace MeldaVex.UI
 			{
 				FlyingComponent.Instance.ShowTips(message.Message);
 				this.Close();
+				return;
 			}
 
 			if (message.IsOver && message.Score == 0)
@@ -153,6 +154,13 @@ namespace MeldaVex.UI
 			if(!IsOpen)
 				return;
 			base.Close();
+			closeReq = true;
+			if (isFighting)
+			{
+				DataListenerTools.AddData(DataListenerComponent.Instance.CustomDataListenerServer,Msg.AutoAttackChange);
+				DataListenerTools.SetData(DataListenerComponent.Instance.CustomDataListenerServer,Msg.AutoAttackChange,true,true);
+				isFighting = false;
+			}
 		}
 
 		[UIMessage((int)WinMsg.JuBaoPen)]
