@@ -200,12 +200,12 @@ namespace MeldaVex.UI
             if (!IsInit)
             {
                 IsInit = true;
-                kuangListView2.InitListView(kuangItemInfos.Count/4+1,OnGetKuangByIndex);
+                kuangListView2.InitListView((kuangItemInfos.Count+3)/4,OnGetKuangByIndex);
                 kuangListView2.RefreshAllShownItem();
             }
             else
             {
-                kuangListView2.SetListItemCount(kuangItemInfos.Count/4+1,true);
+                kuangListView2.SetListItemCount((kuangItemInfos.Count+3)/4,true);
                 kuangListView2.RefreshAllShownItem();
             }
         }
@@ -240,12 +240,12 @@ namespace MeldaVex.UI
             if (!IsInit)
             {
                 IsInit = true;
-                kuangListView2.InitListView(kuangItemInfos.Count/4+1,OnGetKuangByIndex);
+                kuangListView2.InitListView((kuangItemInfos.Count+3)/4,OnGetKuangByIndex);
                 kuangListView2.RefreshAllShownItem();
             }
             else
             {
-                kuangListView2.SetListItemCount(kuangItemInfos.Count/4+1,true);
+                kuangListView2.SetListItemCount((kuangItemInfos.Count+3)/4,true);
                 kuangListView2.RefreshAllShownItem();
             }
         }
@@ -284,6 +284,7 @@ namespace MeldaVex.UI
                 yield return new WaitForSeconds(1);
                 TimeCount--;
             }
+            IsTimeInit = false;
         }
 
         string ConvertHMS(int res)
