@@ -68,15 +68,23 @@ namespace MeldaVex.UI
             if (msg == null)
             {
                 Close();
+                return;
             }
 
             var bossidStr = msg.GetData<string>();
             if (bossidStr == null)
             {
                 Close();
+                return;
             }
 
             int bossid = int.Parse(bossidStr);
+            
+            OFFButton.onClick.RemoveAllListeners();
+            OFFButton.onClick.AddListener(() =>
+            {
+                Close();
+            });
             
            
             ONButton.onClick.RemoveAllListeners();
@@ -125,13 +133,21 @@ namespace MeldaVex.UI
             if (msg == null)
             {
                 Close();
+                return;
             }
 
             var exchangeInfo = msg.GetData<ExchangeInfo>();
             if (exchangeInfo == null)
             {
                 Close();
+                return;
             }
+            
+            OFFButton.onClick.RemoveAllListeners();
+            OFFButton.onClick.AddListener(() =>
+            {
+                Close();
+            });
             
             
             ONButton.onClick.RemoveAllListeners();
@@ -158,12 +174,14 @@ namespace MeldaVex.UI
             if (msg == null)
             {
                 Close();
+                return;
             }
 
             var dataStr = msg.GetData<string>();
             if (string.IsNullOrEmpty(dataStr))
             {
                 Close();
+                return;
             }
             
             QuestionTrans.gameObject.SetActive(false);
@@ -214,13 +232,21 @@ namespace MeldaVex.UI
             if (msg == null)
             {
                 Close();
+                return;
             }
 
             var info = msg.GetData<Actor_GetUserCunQianBoxInfo>();
             if (info == null)
             {
                 Close();
+                return;
             }
+            
+            OFFButton.onClick.RemoveAllListeners();
+            OFFButton.onClick.AddListener(() =>
+            {
+                Close();
+            });
 
             ChargeModel.Charge goodinfo = ChargeComponent.Instance.GetChargeByGoodId(info.GoodId);
 
@@ -279,6 +305,7 @@ namespace MeldaVex.UI
             if (msg == null)
             {
                 Close();
+                return;
             }
             string data = msg.GetData<string>();
     
@@ -303,6 +330,7 @@ namespace MeldaVex.UI
             if (string.IsNullOrEmpty(id))
             {
                 this.Close();
+                return;
             }
 
             int exchangeidInt = int.Parse(id);
@@ -311,6 +339,7 @@ namespace MeldaVex.UI
             if (info == null)
             {
                 Close();
+                return;
             }
 
 
