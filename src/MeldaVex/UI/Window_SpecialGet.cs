@@ -35,6 +35,7 @@ namespace MeldaVex.UI
             if (string.IsNullOrEmpty(data))
             {
                 Close();
+                return;
             }
 
             int num = 0;
@@ -42,6 +43,7 @@ namespace MeldaVex.UI
             if (num == 0)
             {
                 Close();
+                return;
             }
             
             var num_Text = Transform.Find("GetSpecialGold/Text").GetComponent<Text>();
