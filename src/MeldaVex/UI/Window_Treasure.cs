@@ -150,6 +150,7 @@ namespace MeldaVex.UI
             if (MapHelper.GetEquipedCannonMultipleInfo() == null)
             {
                 Close();
+                return;
             }
             long num = MapHelper.GetEquipedCannonMultipleInfo().Level * Level;
             
@@ -168,6 +169,7 @@ namespace MeldaVex.UI
             if (message == null)
             {
                 Close();
+                return;
             }
 
             Actor_TreasureReward info = message.GetData<Actor_TreasureReward>();
