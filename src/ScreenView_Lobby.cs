@@ -109,6 +109,7 @@ public class ScreenView_Lobby : IScreenView
         UIManager.Inst.CloseWindow(WinEnum.Win_Help, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_PaoBeiLevelUp, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_PlaneIn, true);
+        UIManager.Inst.CloseWindow(WinEnum.Win_YiYuanLiBao, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_DayLimitGift, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_RedPocketEx, true);
         UIManager.Inst.CloseWindow(WinEnum.Win_NewUserActivity, true);
