@@ -317,6 +317,7 @@ namespace ETHotfix {
       percentDropItems_.Clear();
       for (int i = 0; i < killDropItems_.Count; i++) { MessagePool.Instance.Recycle(killDropItems_[i]); }
       killDropItems_.Clear();
+      bossActionPercent_ = 0D;
       RpcId = 0;
       Error = 0;
       Message = "";
