@@ -17,7 +17,7 @@ namespace ETHotfix
         {
             IsGet = true;
             #region 数据接收
-            BDebug.Log("BatteryCount:" + message.Batterys.count);
+            BDebug.Log("BatteryCount:" + message.Batterys.Count);
             MapHelper.BatteryInfos.Clear();
             MapHelper.BatteryInfos.AddRange(message.Batterys);
             BDFramework.DataListener.DataListenerTools.AddData(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.BatteryInfo);

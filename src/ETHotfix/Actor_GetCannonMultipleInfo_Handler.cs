@@ -17,7 +17,7 @@ namespace ETHotfix
         protected override async ETTask Run(Session session, Actor_GetCannonMultipleInfo message)
         {
             #region 数据接收
-            BDebug.Log("CannonMultipleCount:" + message.CannonMultiples.count);
+            BDebug.Log("CannonMultipleCount:" + message.CannonMultiples.Count);
             MapHelper.CannonMultipleInfos.Clear();
             MapHelper.CannonMultipleInfos.AddRange(message.CannonMultiples);
             DataListenerTools.AddData(DataListenerComponent.Instance.ProtoDataListenerServer, Msg.CannonMultipleInfos);
