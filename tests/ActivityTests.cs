@@ -54,9 +54,10 @@ public class ActivityTests
         var ids = Regex.Matches(bought, "编号:\\d{4}").Select(m => m.Value).ToList();
         Assert.Equal(2, ids.Count);
 
-        var sold = play.Run(Play.Login("ann") + "click KuangBtn\nwait 1\nshow\nclick Window_Kuang/BtnSell\nwait 1\nshow");
+        var sold = play.Run(Play.Login("ann") + "click KuangBtn\nwait 1\nshow\nclick Window_Kuang/BtnSell\nwait 1\nshow\nshow Window_Kuang");
         Assert.All(ids, id => Assert.Contains(id, sold));
         var gold = long.Parse(Regex.Match(sold, "总价值：(\\d+)").Groups[1].Value);
         Assert.Contains("num text=\"" + ((80000 + gold) / 10000f).ToString("#0.00") + "万\"", sold);
+        Assert.DoesNotContain("ItemPrefab", Play.Shown(sold, "show Window_Kuang")[0]);
     }
 }

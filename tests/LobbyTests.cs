@@ -11,7 +11,8 @@ public class LobbyTests
     {
         using var play = new Play();
         var output = play.Run(Play.Login("lobby") + "show\nclick Window_Lobby/TopHead/DescriptionButton\n" +
-            "click Window_LobbyMenu/KeFuBtn\nwait 1\nshow\nwait 10\nshow");
+            "click Window_LobbyMenu/KeFuBtn\nwait 1\nshow\nwait 10\nshow\n" +
+            "click Activity/YiYuanLiBao/YiYuanLiBaoBtn\nwait 1\nclick Window_LobbyMenu/JinBiButton\nwait 3\nshow");
         var shows = Shows(output);
         var lobby = shows[1];
         Assert.Matches("nickName text=\"玩家\\d+\"", lobby);
@@ -24,6 +25,8 @@ public class LobbyTests
         Assert.Contains("Window_Help", windows);
         Assert.Contains("QQ：10000001", windows);
         Assert.DoesNotContain("GlobalMessage", shows[3]);
+        Assert.Contains("Window_Game", shows[4]);
+        Assert.DoesNotContain("Window_YiYuanLiBao", shows[4]);
     }
 
     [Fact]
