@@ -48,7 +48,7 @@ public class Window_Login : AWindow
     {
         base.Open();
         LoadTrans.gameObject.SetActive(false);
-        UIManager.Inst.ShowWindow((Enum) WinEnum.Win_Notice,true,UILayer.Center);
+        UIManager.Inst.ShowWindow(WinEnum.Win_Notice,true,UILayer.Center);
     }
     
     private IEnumerator OnDispose(ETHotfix.Session session22)

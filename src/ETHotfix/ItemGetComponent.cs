@@ -148,11 +148,9 @@ namespace ETHotfix
             {
                 return;
             }
-            // isVip true sends ShowGetItemWithPay instead of ShowGetItem; the value is cast to int
-            // and back to the enum, which keeps the same member.
-            int msgId = isVip ? (int) BDFramework.UI.WinMsg.ShowVipGetItem : (int) BDFramework.UI.WinMsg.ShowGetItem;
+            // isVip true sends ShowVipGetItem instead of ShowGetItem.
             BDFramework.Mgr.ManagerBase<BDFramework.UFlux.UIManager,BDFramework.UFlux.UIAttribute>.Inst.ShowWindow(BDFramework.UI.WinEnum.Win_Get,true,BDFramework.UFlux.UILayer.Top);
-            BDFramework.UFlux.UIMessageData baseData = new BDFramework.UFlux.UIMessageData((System.Enum)(BDFramework.UI.WinMsg) msgId, item);
+            BDFramework.UFlux.UIMessageData baseData = new BDFramework.UFlux.UIMessageData(isVip ? BDFramework.UI.WinMsg.ShowVipGetItem : BDFramework.UI.WinMsg.ShowGetItem, item);
             BDFramework.Mgr.ManagerBase<BDFramework.UFlux.UIManager,BDFramework.UFlux.UIAttribute>.Inst.SendMessage(BDFramework.UI.WinEnum.Win_Get,baseData);
         }
     }

@@ -232,9 +232,9 @@ namespace MeldaVex.UI
 
                 item.transform.Find("Select").gameObject.SetActive(battery.BatteryId == currentSelectHeroId);
 
-                UIManager.Inst.ShowWindow((Enum) WinEnum.Win_HeroInfos, true, UILayer.Center);
-                UIMessageData message = new UIMessageData((Enum) WinMsg.ShowHeroInfos, MapHelper.BatteryInfos[index]);
-                UIManager.Inst.SendMessage((Enum) WinEnum.Win_HeroInfos, message);
+                UIManager.Inst.ShowWindow(WinEnum.Win_HeroInfos, true, UILayer.Center);
+                UIMessageData message = new UIMessageData(WinMsg.ShowHeroInfos, MapHelper.BatteryInfos[index]);
+                UIManager.Inst.SendMessage(WinEnum.Win_HeroInfos, message);
                 return;
             });
 
