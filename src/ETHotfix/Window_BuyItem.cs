@@ -1,6 +1,7 @@
 using BDFramework.DataListener;
 using BDFramework.ResourceMgr;
 using BDFramework.UFlux;
+using BDFramework.UI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -8,7 +9,7 @@ using UnityEngine.UI;
 namespace ETHotfix
 {
     
-    [UIAttribute(21, "Windows/UFlux/BuyItem/Window_BuyItem")]
+    [UIAttribute((int) WinEnum.Win_BuyItem, "Windows/UFlux/BuyItem/Window_BuyItem")]
     public class Window_BuyItem : AWindow
     {
         [TransformPath("Head/btnClose")]
@@ -190,7 +191,7 @@ namespace ETHotfix
             }
         }
 
-        [UIMessage(9)]
+        [UIMessage((int) WinMsg.LockCard)]
         private void OnLockCard(UIMessageData msg)
         {
             this.itemId     = 104;
@@ -231,7 +232,7 @@ namespace ETHotfix
             }
         }
 
-        [UIMessage(7)]
+        [UIMessage((int) WinMsg.FrenzyCard)]
         private void OnFrenzyCard(UIMessageData msg)
         {
             this.itemId     = 101;
@@ -272,7 +273,7 @@ namespace ETHotfix
             }
         }
 
-        [UIMessage(8)]
+        [UIMessage((int) WinMsg.FreezeCard)]
         private void OnFreezeCard(UIMessageData msg)
         {
             this.itemId     = 102;
@@ -313,7 +314,7 @@ namespace ETHotfix
             }
         }
 
-        [UIMessage(28)]
+        [UIMessage((int) WinMsg.QiSheCard)]
         void OnQiSheCard(UIMessageData msg)
         {
             this.itemId     = 103;

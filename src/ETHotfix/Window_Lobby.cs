@@ -16,7 +16,7 @@ using UnityEngine.UI;
 namespace ETHotfix
 {
 
-    [UI(3, "Windows/UFlux/Lobby/Window_Lobby")]
+    [UI((int) WinEnum.Win_Lobby, "Windows/UFlux/Lobby/Window_Lobby")]
     public class Window_Lobby : AWindow<PropsLobbyWindow>
     {
 

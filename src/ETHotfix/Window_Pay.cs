@@ -12,7 +12,7 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-[UIAttribute(27, "Windows/UFlux/Pay/Window_Pay")]
+[UIAttribute((int) WinEnum.Win_Pay, "Windows/UFlux/Pay/Window_Pay")]
     public class Window_Pay : AWindow
     {
         #region UI
@@ -257,7 +257,7 @@ namespace ETHotfix
         }
         
         
-        [UIMessageAttribute(11)]
+        [UIMessageAttribute((int) WinMsg.ShowPayInfo)]
         public void ShowInfo(UIMessageData data)
         {
             Data = data.GetData<ChargeModel.Charge>();
@@ -289,7 +289,7 @@ namespace ETHotfix
             }
         }
         
-        [UIMessageAttribute(13)]
+        [UIMessageAttribute((int) WinMsg.ShowDiscountInfo)]
         public void ShowDiscountInfo(UIMessageData data)
         {
             var slipt= data.GetData<string>().Split('|');

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 
 namespace ETHotfix
 {
-[UIAttribute(10, "Windows/UFlux/Pocket/Window_Pocket")]
+[UIAttribute((int) WinEnum.Win_Pocket, "Windows/UFlux/Pocket/Window_Pocket")]
     public class Window_Pocket : AWindow
     {
         [TransformPath("ScrollView_Pocket")] public Transform ScrollView_Pocket;
@@ -68,7 +68,7 @@ namespace ETHotfix
 
         private void OnChangeWindowListener(object o)
         {
-            if ((int)o != 10)
+            if ((int)o != (int)WinEnum.Win_Pocket)
             {
                 if (IsOpen)
                 {

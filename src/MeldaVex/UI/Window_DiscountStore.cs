@@ -16,7 +16,7 @@ using BDFramework.Mgr;
 
 namespace MeldaVex.UI
 {
-    [UIAttribute(18, "Windows/UFlux/DiscountStore/Window_DiscountStore")]
+    [UIAttribute((int) WinEnum.Win_DiscountStore, "Windows/UFlux/DiscountStore/Window_DiscountStore")]
     public class Window_DiscountStore : AWindow
     {
 
