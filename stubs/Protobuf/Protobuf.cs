@@ -257,8 +257,6 @@ namespace Google.Protobuf.Collections
 {
     public sealed class RepeatedField<T> : List<T>
     {
-        public int count { get { return Count; } }
-
         public void AddEntriesFrom(CodedInputStream input, FieldCodec<T> codec)
         {
             if (!codec.Scalar || (input.LastTag & 7) != 2)
