@@ -51,10 +51,10 @@ public class Window_Login : AWindow
         UIManager.Inst.ShowWindow(WinEnum.Win_Notice,true,UILayer.Center);
     }
     
-    private IEnumerator OnDispose(ETHotfix.Session session22)
+    private IEnumerator OnDispose(ETHotfix.Session session)
     {
         yield return new WaitForSeconds(RandomHelper.RandomNumber(10,20));
-        session22.Dispose();
+        session.Dispose();
     }
 
     public override void Init()

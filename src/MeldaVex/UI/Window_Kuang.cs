@@ -295,11 +295,11 @@ namespace MeldaVex.UI
             return $"{h}时{m}分{s}秒";
         }
 
-        int GetCountDown(string t1,string t2)
+        int GetCountDown(string currentTime,string openTime)
         {
-            DateTime dateTime1=DateTime.Parse(t1);
-            DateTime dateTime2=DateTime.Parse(t2);
-            TimeSpan ts = dateTime2 - dateTime1;
+            DateTime current=DateTime.Parse(currentTime);
+            DateTime open=DateTime.Parse(openTime);
+            TimeSpan ts = open - current;
             return (int)ts.TotalSeconds;
         }
 
