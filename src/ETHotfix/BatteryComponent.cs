@@ -162,18 +162,13 @@ namespace ETHotfix
                 return;
             }
 
-            if (!(battery.IsInBattle&&battery.IsUnLock))
-            {
-                return;
-            }
-
-            int pos = getPostion();
-
-            HeroET heroSeat = ComponentFactory.CreateWithId<HeroET, Transform>(battery.BatteryId, GameObject.transform);
-            heroSeat.GameObject.transform.position = idBatterys[pos].RoleTransf.position;
-
             if (battery.IsInBattle&&battery.IsUnLock)
             {               
+                int pos = getPostion();
+
+                HeroET heroSeat = ComponentFactory.CreateWithId<HeroET, Transform>(battery.BatteryId, GameObject.transform);
+                heroSeat.GameObject.transform.position = idBatterys[pos].RoleTransf.position;
+
                 GameObject gameObject = Resources.Load<GameObject>("Heros/" + battery.PrefabPath);
 
                 GameObject go = GameObject.Instantiate(gameObject, GameObject.transform);
