@@ -146,9 +146,8 @@ namespace ETHotfix
             yield return new WaitForSeconds(time);
             // Restores the base period once no other potion effect is still running.
             kuangBaoCount--;
-            if (kuangBaoCount <= 0)
+            if (kuangBaoCount == 0)
             {
-                kuangBaoCount = 0;
                 currentAttackPeriod = baseAttackPeriod;
             }
         }
