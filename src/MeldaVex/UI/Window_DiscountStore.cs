@@ -104,7 +104,7 @@ namespace MeldaVex.UI
                         Products = ChargeComponent.Instance.GetWeekDiscountCharge();
                         ReflushData();
 
-                        nextTime = DateTime.Now.AddDays(6 - Convert.ToInt16(DateTime.Now.DayOfWeek) + 2).Date;
+                        nextTime = DateTime.Now.AddDays((6 - Convert.ToInt16(DateTime.Now.DayOfWeek) + 1) % 7 + 1).Date;
                         currentTime = DateTime.Now;
                         TimeCount = (int)nextTime.Subtract(currentTime).TotalSeconds;
                         Advertising.Find("Timer/Text").GetComponent<Text>().text = $"{TimeCount / 3600}时{(TimeCount % 3600) / 60}分{((TimeCount % 3600) % 60)}秒";
@@ -121,7 +121,7 @@ namespace MeldaVex.UI
         }
         private IEnumerator Timer()
         {
-            while( TimeCount > 0 && this.Transform.gameObject.activeSelf){
+            while( TimeCount > 0 && !this.IsDestroy){
                 string s = $"{TimeCount / 3600}时{(TimeCount % 3600) / 60}分{((TimeCount % 3600) % 60)}秒";
                 Advertising.Find("Timer/Text").GetComponent<Text>().text = s;
                 TimeCount--;
