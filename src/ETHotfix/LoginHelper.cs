@@ -159,9 +159,9 @@ namespace ETHotfix
         public static async ETTask ReCommonLogin()
         {
             // Replays the remembered credentials as a reconnection, so SDK notifications,
-            // heartbeat and the reyun call are skipped; neither call is awaited, so the lobby map
-            // request goes out on whatever gate session is current at that moment.
-            CommonLogin(HistoryLoginType, HistoryDataStr, true).Coroutine();
+            // heartbeat and the reyun call are skipped; the lobby map request waits for that login,
+            // so it goes out on the new gate session.
+            await CommonLogin(HistoryLoginType, HistoryDataStr, true);
 
             MapHelper.GetLobbyMapInfo().Coroutine();
         }
@@ -224,7 +224,7 @@ namespace ETHotfix
         /// 通用登录，如果登录不成功重连服务器
         /// </summary>
         /// <returns></returns>
-        public static async ETVoid CommonLogin(int loginType, string dataStr, bool isReconnection = false, string channel = "1000")
+        public static async ETTask CommonLogin(int loginType, string dataStr, bool isReconnection = false, string channel = "1000")
         {
             //正在登录状态
             if (IsInLogin)
