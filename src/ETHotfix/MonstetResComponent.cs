@@ -5,7 +5,8 @@
  * the attack period for a number of seconds. New monsters are instantiated from their prefab name,
  * wrapped in a MonsterET keyed by MonsterId and placed through Add, which records them in
  * idMonsters and pushes a RefreshUI notice. OnMonsterDead is the removal path, and it takes a
- * monster out of idMonsters before its death handling runs.
+ * monster out of idMonsters before its death handling runs. The listeners do nothing once the
+ * component is disposed.
  */
 using System;
 using System.Collections;
@@ -54,6 +55,7 @@ namespace ETHotfix
             DataListenerTools.AddListener(DataListenerServer.Create("AutoRefreshMonster"),Msg.AutoRefreshMonster,
                 (o) =>
             {
+                if (this.IsDisposed) return;
                 // The payload is expected to be a RepeatedField<Monster>; any other type makes the
                 // cast null, and the Count in the log below then throws.
                 var monsters = o as Google.Protobuf.Collections.RepeatedField<Monster>;
@@ -86,6 +88,7 @@ namespace ETHotfix
             DataListenerTools.AddListener(DataListenerServer.Create("ManualRefreshMonster"),Msg.ManualRefreshMonster,
                 (o) =>
                 {
+                    if (this.IsDisposed) return;
                     //移除所有怪物
                     foreach (var monster in idMonsters.Values.ToList())
                     {
@@ -111,6 +114,7 @@ namespace ETHotfix
             DataListenerTools.AddListener<Actor_UseItem>(DataListenerComponent.Instance.ProtoDataListenerServer,
                 Msg.UseItem, (o) =>
                 {
+                    if (this.IsDisposed) return;
                     if (o.Error == 0)//使用道具成功
                     {
                         if (o.ItemId == 101)//狂暴药水
